@@ -1,0 +1,155 @@
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+namespace bot
+{
+	[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
+	public partial class Form2 : Form
+	{
+		public Form2()
+		{
+			Load += Form2_Load;
+			InitializeComponent();
+		}
+
+		//Form overrides dispose to clean up the component list.
+		[DebuggerNonUserCode()]
+		protected override void Dispose(bool disposing)
+		{
+			try
+			{
+				if (disposing && components is object)
+				{
+					components.Dispose();
+				}
+			}
+			finally
+			{
+				base.Dispose(disposing);
+			}
+		}
+
+		// Required by the Windows Form Designer
+		private System.ComponentModel.IContainer components;
+        internal virtual Button Button1
+        {
+            get
+            {
+                return _Button1;
+            }
+
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                EventHandler value_Click = Button1_Click;
+                var withBlock = _Button1;
+                if (withBlock is object)
+                {
+                    withBlock.Click -= value_Click;
+                }
+
+                _Button1 = value;
+                withBlock = _Button1;
+                if (withBlock is object)
+                {
+                    withBlock.Click += value_Click;
+                }
+            }
+        }
+
+        private Button _Button1;
+        internal virtual Label Label1
+		{
+			get
+			{
+				return _Label1;
+			}
+
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				_Label1 = value;
+			}
+		}
+
+		private Label _Label1;
+		internal virtual Label Label2
+		{
+			get
+			{
+				return _Label2;
+			}
+
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				_Label2 = value;
+			}
+		}
+
+		private Label _Label2;
+		// NOTE: The following procedure is required by the Windows Form Designer
+		// It can be modified using the Windows Form Designer.  
+		// Do not modify it using the code editor.
+		[DebuggerStepThrough()]
+		private void InitializeComponent()
+		{
+            var resources = new System.ComponentModel.ComponentResourceManager(typeof(Form2));
+            Button1 = new Button();
+            Label1 = new Label();
+            Label2 = new Label();
+            SuspendLayout();
+            // 
+            // Button1
+            // 
+            Button1.Location = new Point(104, 60);
+            Button1.Name = "Button1";
+            Button1.Size = new Size(75, 23);
+            Button1.TabIndex = 0;
+            Button1.Text = "Next";
+            Button1.UseVisualStyleBackColor = true;
+            // 
+            // Label1
+            // 
+            Label1.AutoSize = true;
+            Label1.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Bold, GraphicsUnit.Point, Conversions.ToByte(238));
+            Label1.Location = new Point(12, 9);
+            Label1.Name = "Label1";
+            Label1.Size = new Size(283, 16);
+            Label1.TabIndex = 1;
+            Label1.Text = "If you want load your settings make sure";
+            // 
+            // Label2
+            // 
+            Label2.AutoSize = true;
+            Label2.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Bold, GraphicsUnit.Point, Conversions.ToByte(238));
+            Label2.Location = new Point(37, 35);
+            Label2.Name = "Label2";
+            Label2.Size = new Size(218, 16);
+            Label2.TabIndex = 2;
+            Label2.Text = "your HP and Mana are FULL !!!";
+            // 
+            // Form2
+            // 
+            AutoScaleDimensions = new SizeF(6f, 13f);
+            AutoScaleMode = AutoScaleMode.Font;
+            ClientSize = new Size(300, 95);
+            Controls.Add(Label2);
+            Controls.Add(Label1);
+            Controls.Add(Button1);
+            FormBorderStyle = FormBorderStyle.FixedSingle;
+            Icon = (Icon)resources.GetObject("$this.Icon");
+            Name = "Form2";
+            StartPosition = FormStartPosition.CenterScreen;
+            Text = "PolBot";
+            ResumeLayout(false);
+            PerformLayout();
+
+        }
+    }
+}

@@ -1,0 +1,89 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.NetworkInformation;
+using System.Windows.Forms;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace bot
+{
+	public partial class Form2
+	{
+
+		private void Button1_Click(object sender, EventArgs e)
+		{
+			My.MyProject.Forms.Form1.Show();
+			Hide();
+		}
+
+		private void Form2_Load(object sender, EventArgs e)
+		{
+			ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+			Deleteoldfile();
+			Form2.CheckForUpdate();
+		}
+
+        private static bool TestInternetConnection()
+        {
+            bool result;
+            try
+            {
+                Ping ping = new Ping();
+                ping.Send("google.com");
+                result = true;
+            }
+            catch (Exception)
+            {
+                result = false;
+            }
+            return result;
+        }
+
+        public static void CheckForUpdate()
+        {
+            if (TestInternetConnection())
+            {
+                try
+                {
+                    using (WebClient client = new WebClient())
+                    {
+                        string latest = client.DownloadString("https://updates.example/polbot/version.txt");
+                        int latestVersion = Operators.CompareString(latest, Application.ProductVersion, false);
+                        if (latestVersion > 0)
+                        {
+                            client.DownloadFile("https://updates.example/polbot/bot.exe", Application.StartupPath + "\\botnew.exe");
+                            My.MyProject.Computer.FileSystem.RenameFile(Application.ExecutablePath, "botold.exe");
+                            MessageBox.Show("Updating Complete!");
+                            System.Diagnostics.Process.Start(Application.StartupPath + "\\botnew.exe");
+                            Application.Exit();
+                        }
+                        else
+                        {
+                            MessageBox.Show("Up to date!", "PolBot");
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Update Error!");
+                }
+            }
+            else
+            {
+                MessageBox.Show("Internet Connection Required!", "Error");
+            }
+        }
+
+        public static void Deleteoldfile()
+        {
+            if (File.Exists(Application.StartupPath + "/botold.exe"))
+            {
+                File.Delete(Application.StartupPath + "/botold.exe");
+            }
+            if (File.Exists(Application.StartupPath + "/botnew.exe"))
+            {
+                My.MyProject.Computer.FileSystem.RenameFile(Application.StartupPath + "/botnew.exe", "bot.exe");
+            }
+        }
+    }
+}
