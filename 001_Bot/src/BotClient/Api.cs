@@ -18,8 +18,8 @@ namespace BotClient {
     }
 
     public sealed class Api {
-        public const string Endpoint = "https://203.0.113.10:8787";
-        public const string CertificateSha256 = "5208b2c91c58753257c187abdfba7c78c021924460c3974bda86f5e95822e771";
+        public static readonly string Endpoint = Setting("Endpoint", "https://203.0.113.10:8787");
+        public static readonly string CertificateSha256 = Setting("CertificateSha256", "5208b2c91c58753257c187abdfba7c78c021924460c3974bda86f5e95822e771");
         public string Token = "";
         public readonly SubmissionTracker Submissions = new SubmissionTracker();
 
@@ -73,6 +73,16 @@ namespace BotClient {
             });
             // Only turn-submission POSTs are tracked, which are the calls HasPending reports on.
             return method == "POST" && Regex.IsMatch(path, "^/v1/bots/[^/]+/turns$") ? Submissions.Track(call) : call;
+        }
+
+        /// <summary>
+        /// A setting from the environment variable ONYX_NAME (for Endpoint, ONYX_ENDPOINT), else
+        /// from appSettings in Bot.exe.config, else fallback.
+        /// </summary>
+        internal static string Setting(string name, string fallback) {
+            string value = Environment.GetEnvironmentVariable("ONYX_" + Regex.Replace(name, "(?<=[a-z0-9])(?=[A-Z])", "_").ToUpperInvariant());
+            if (string.IsNullOrEmpty(value)) value = System.Configuration.ConfigurationManager.AppSettings[name];
+            return string.IsNullOrEmpty(value) ? fallback : value;
         }
 
         private static JObject Read(HttpWebResponse response) {
