@@ -1,7 +1,7 @@
 namespace Bot
 {
 	using RLBotDotNet;
-	using rlbot.flat;
+	using GameTickPacket = rlbot.flat.GameTickPacket;
 	using Utilities;
 	using System.Collections.Generic;
 	using System.Numerics;

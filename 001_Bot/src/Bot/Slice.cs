@@ -2,6 +2,7 @@ namespace Bot
 {
 	using rlbot.flat;
 	using System.Numerics;
+	using Vector3 = System.Numerics.Vector3;
 
 	public class Slice
 	{

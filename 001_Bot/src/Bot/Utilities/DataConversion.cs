@@ -1,6 +1,7 @@
 namespace Bot.Utilities
 {
 	using System.Numerics;
+	using Vector3 = System.Numerics.Vector3;
 	using rlbot.flat;
 
 	/// <summary>
