@@ -44,7 +44,7 @@ internal static class BotAdmin
         return PluginResult.Page(Ui.Stack(
             Ui.PageHead(null, ctx.T("bot.ov.title"), Ui.Button(ctx.T("bot.ov.try"), "/", UiButtonKind.Secondary, "ti-external-link", true) with { NewTab = true }),
             ctx.Site.AiEnabled ? null : Ui.Alert(ctx.T("bot.ov.aiOff"), UiTone.Warning),
-            Ui.Stats(Ui.Stat(ctx.T("bot.ov.today"), N(ctx, today.Asked)),
+            Ui.Stats(Ui.Stat(ctx.T("bot.ov.today"), N(ctx, today.Messages)),
                      Ui.Stat(ctx.T("bot.ov.tokensToday"), N(ctx, today.Tokens)),
                      Ui.Stat(ctx.T("bot.ov.month"), N(ctx, month), of, mt)),
             Ui.Card(ctx.T("bot.ov.status"),

@@ -131,7 +131,7 @@ internal sealed class BotStore(IPluginData data)
 
     /// <summary>The stored turns of a member, newest first.</summary>
     public Task<IReadOnlyList<DataRow>> TurnsOfMemberAsync(long memberId, CancellationToken ct = default)
-        => data.Table("chats").QueryAsync(DataQuery.Everything.Eq("member_id", memberId).OrderBy("created", ascending: false), ct);
+        => data.Table("chats").QueryAsync(DataQuery.Everything.Eq("member_id", memberId).OrderBy("created", descending: true), ct);
 
     /// <summary>
     /// Removes every turn under the member's id – and the guest turns in the sessions that member used. Guest turns
