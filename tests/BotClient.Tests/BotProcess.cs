@@ -16,10 +16,12 @@ namespace BotClient.Tests {
         public readonly ConcurrentQueue<string> Seen = new ConcurrentQueue<string>();
         public readonly string Home = Path.Combine(Path.GetTempPath(), "bot-test-" + Guid.NewGuid().ToString("N"));
 
-        public BotProcess(params string[] environment) {
+        public BotProcess(params string[] environment) : this("", environment) { }
+        /// <summary>Starts Bot.exe with the given command line arguments.</summary>
+        public BotProcess(string arguments, string[] environment) {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Bot.exe");
             bool mono = Type.GetType("Mono.Runtime") != null;
-            var start = new ProcessStartInfo(mono ? "mono" : exe, mono ? "\"" + exe + "\"" : "") {
+            var start = new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + arguments) {
                 UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true,
                 WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory
             };
@@ -32,6 +34,7 @@ namespace BotClient.Tests {
             process.OutputDataReceived += (s, e) => { if (e.Data != null) { Seen.Enqueue(e.Data); lines.Add(e.Data); } };
             process.BeginOutputReadLine();
         }
+        public int Id => process.Id;
         public void Send(string line) { process.StandardInput.WriteLine(line); process.StandardInput.Flush(); }
         /// <summary>The next output line that starts with prefix, or null after the timeout.</summary>
         public string Expect(string prefix, int seconds = 20) {

@@ -1,0 +1,41 @@
+using System.IO;
+using Xunit;
+using static BotUpdate.Tests.ReleaseTests;
+
+namespace BotUpdate.Tests {
+    public class InstallTransactionTests {
+        [Fact]
+        public void InstallKeepsABackupThatRollbackPutsBack() {
+            string root = Folder(), staged = Path.Combine(root, "new"), target = Path.Combine(root, "target"), backup = Path.Combine(root, "previous");
+            Write(staged, "Bot.exe", "new app"); Write(staged, "lib/extra.dll", "extra");
+            Write(target, "Bot.exe", "old app"); Write(target, "settings.txt", "mine");
+            Release release = Describe(staged, "Bot.exe", "lib/extra.dll");
+            InstallTransaction install = new InstallTransaction(release, staged, target, backup);
+            install.Install();
+            Assert.Equal("new app", File.ReadAllText(Path.Combine(target, "Bot.exe")));
+            Assert.Equal("extra", File.ReadAllText(Path.Combine(target, "lib", "extra.dll")));
+            Assert.Equal("old app", File.ReadAllText(Path.Combine(backup, "Bot.exe")));
+            install.Rollback();
+            Assert.Equal("old app", File.ReadAllText(Path.Combine(target, "Bot.exe")));
+            Assert.False(File.Exists(Path.Combine(target, "lib", "extra.dll")));
+            Assert.Equal("mine", File.ReadAllText(Path.Combine(target, "settings.txt")));
+            Assert.False(install.RecoveryFailed);
+            // The backup folder left behind may hold the only copy of earlier files.
+            Assert.Equal("A recovery folder already exists.", Assert.Throws<UpdateFailure>(() => new InstallTransaction(release, staged, target, backup).Install()).Message);
+            Directory.Delete(root, true);
+        }
+
+        [Fact]
+        public void AFailedInstallRollsBackWhatItCopied() {
+            string root = Folder(), staged = Path.Combine(root, "new"), target = Path.Combine(root, "target"), backup = Path.Combine(root, "previous");
+            Write(staged, "Bot.exe", "new app"); Write(staged, "data.bin", "data");
+            Write(target, "Bot.exe", "old app");
+            // A folder where the second file goes: its copy fails after Bot.exe was replaced.
+            Directory.CreateDirectory(Path.Combine(target, "data.bin"));
+            Assert.ThrowsAny<System.Exception>(() => new InstallTransaction(Describe(staged, "Bot.exe", "data.bin"), staged, target, backup).Install());
+            Assert.Equal("old app", File.ReadAllText(Path.Combine(target, "Bot.exe")));
+            Assert.False(File.Exists(Path.Combine(backup, "Bot.exe")));
+            Directory.Delete(root, true);
+        }
+    }
+}
