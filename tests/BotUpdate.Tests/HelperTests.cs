@@ -19,20 +19,26 @@ namespace BotUpdate.Tests {
         /// <summary>Runs the helper's Main here, closes its box and returns the box's text.</summary>
         private static string Run(params string[] args) {
             MethodInfo main = typeof(Release).Assembly.GetType("Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-            Thread thread = new Thread(() => main.Invoke(null, new object[] { args }));
+            string text = null;
+            Thread thread = new Thread(() => {
+                // The timer ticks inside the box's own message loop, on the helper's thread.
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) => {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Text == "oNyX update");
+                    if (box == null) return;
+                    timer.Stop();
+                    // The box's text is kept in a field of the message box form.
+                    text = string.Join("\n", box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Where(field => field.FieldType == typeof(string)).Select(field => field.GetValue(box)));
+                    box.Close();
+                };
+                timer.Start();
+                main.Invoke(null, new object[] { args });
+                timer.Dispose();
+            });
             thread.SetApartmentState(ApartmentState.STA); thread.Start();
-            for (int tries = 0; tries < 300; tries++) {
-                Thread.Sleep(100);
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Text == "oNyX update");
-                if (box == null) continue;
-                // The box's text is kept in a field of the message box form.
-                string text = string.Join("\n", box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Where(field => field.FieldType == typeof(string)).Select(field => field.GetValue(box)));
-                box.Invoke(new Action(box.Close));
-                Assert.True(thread.Join(10000));
-                return text;
-            }
-            throw new TimeoutException("The helper showed no message.");
+            Assert.True(thread.Join(30000), "The helper showed no message.");
+            return text;
         }
 
         [Fact]
