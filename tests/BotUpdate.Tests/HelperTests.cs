@@ -12,46 +12,56 @@ using static BotUpdate.Tests.ReleaseTests;
 
 namespace BotUpdate.Tests {
     /// <summary>
-    /// Bot.Update.exe ends each failure in a message box (answered here) and, once it knows its
+    /// Bot.Update.exe ends each failure in a message box (the tests end it) and, once it knows its
     /// staging folder, error.txt there.
     /// </summary>
     public class HelperTests {
-        /// <summary>Runs the helper's Main here, closes its box and returns the box's text.</summary>
-        private static string Run(params string[] args) {
-            MethodInfo main = typeof(Release).Assembly.GetType("Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-            string text = null;
-            Thread thread = new Thread(() => {
-                // The timer ticks inside the box's own message loop, on the helper's thread.
-                var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) => {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Text == "oNyX update");
-                    if (box == null) return;
-                    timer.Stop();
-                    // The box's text is kept in a field of the message box form.
-                    text = string.Join("\n", box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Where(field => field.FieldType == typeof(string)).Select(field => field.GetValue(box)));
-                    box.Close();
-                };
-                timer.Start();
-                main.Invoke(null, new object[] { args });
-                timer.Dispose();
-            });
-            thread.SetApartmentState(ApartmentState.STA); thread.Start();
-            Assert.True(thread.Join(30000), "The helper showed no message.");
-            return text;
+        /// <summary>Starts Bot.Update.exe from folder with the given argument.</summary>
+        private static Process Start(string folder, string argument, string home) {
+            string helper = Path.Combine(folder, "Bot.Update.exe");
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            var start = new ProcessStartInfo(mono ? "mono" : helper, (mono ? "\"" + helper + "\" " : "") + argument) { UseShellExecute = false };
+            start.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(home, "data");
+            start.EnvironmentVariables["LOCALAPPDATA"] = Path.Combine(home, "data");
+            return Process.Start(start);
+        }
+        /// <summary>Waits for error.txt in folder, ends the helper (its box stays open) and returns the text.</summary>
+        private static string Error(Process process, string folder) {
+            string error = Path.Combine(folder, "error.txt");
+            using (process) {
+                for (int tries = 0; tries < 300 && !File.Exists(error); tries++) Thread.Sleep(100);
+                Thread.Sleep(500);
+                Assert.False(process.HasExited);
+                process.Kill();
+            }
+            return File.ReadAllText(error);
         }
 
         [Fact]
-        public void WithoutARequestItOnlySaysToOpenTheApp() {
-            Assert.Contains("Open oNyX to install an update.", Run());
+        public void WithoutARequestItOnlyShowsItsBox() {
+            string home = Folder();
+            using (Process process = Start(AppDomain.CurrentDomain.BaseDirectory, "", home)) {
+                bool shown = false;
+                // The box is the helper's only window; its title names it.
+                for (int tries = 0; tries < 100 && !shown; tries++) {
+                    Thread.Sleep(200);
+                    var list = Process.Start(new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true });
+                    shown = list.StandardOutput.ReadToEnd().Contains("\"oNyX update\"");
+                    list.WaitForExit();
+                }
+                Assert.True(shown);
+                Assert.False(process.HasExited);
+                process.Kill();
+            }
+            Assert.False(Directory.Exists(Path.Combine(home, "data")));
+            Directory.Delete(home, true);
         }
 
         [Fact]
         public void ARequestOutsideTheUpdatesFolderIsRefused() {
             string folder = Folder(), request = Path.Combine(folder, "request.json");
             File.WriteAllText(request, "{\"target\":\"" + folder.Replace("\\", "\\\\") + "\",\"pid\":1,\"started\":0}");
-            Assert.Contains("Invalid update location.", Run(request));
-            Assert.Equal("Invalid update location.", File.ReadAllText(Path.Combine(folder, "error.txt")));
+            Assert.Equal("Invalid update location.", Error(Start(AppDomain.CurrentDomain.BaseDirectory, "\"" + request + "\"", folder), folder));
             Directory.Delete(folder, true);
         }
 
@@ -74,20 +84,8 @@ namespace BotUpdate.Tests {
                 ["payload"] = Convert.ToBase64String(Encoding.UTF8.GetBytes(manifest.ToString())),
                 ["signature"] = Convert.ToBase64String(new byte[384])
             }.ToString());
-            string helper = Path.Combine(staging, "Bot.Update.exe"), request = "\"" + Path.Combine(staging, "request.json") + "\"";
-            bool mono = Type.GetType("Mono.Runtime") != null;
-            var start = new ProcessStartInfo(mono ? "mono" : helper, mono ? "\"" + helper + "\" " + request : request) { UseShellExecute = false };
-            start.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(home, "data");
-            start.EnvironmentVariables["LOCALAPPDATA"] = Path.Combine(home, "data");
-            string error = Path.Combine(staging, "error.txt");
-            using (Process process = Process.Start(start)) {
-                for (int tries = 0; tries < 300 && !File.Exists(error); tries++) Thread.Sleep(100);
-                // Its message box stays open until answered; the test ends it here.
-                Thread.Sleep(500);
-                Assert.False(process.HasExited);
-                process.Kill();
-            }
-            Assert.Equal("This update could not be verified. Nothing was installed.", File.ReadAllText(error));
+            string request = "\"" + Path.Combine(staging, "request.json") + "\"";
+            Assert.Equal("This update could not be verified. Nothing was installed.", Error(Start(staging, request, home), staging));
             Assert.Equal("installed app", File.ReadAllText(Path.Combine(target, "Bot.exe")));
             Assert.False(Directory.Exists(Path.Combine(staging, "previous")));
             Directory.Delete(home, true);

@@ -29,7 +29,7 @@ namespace bot
             try
             {
                 Ping ping = new Ping();
-                ping.Send("google.com");
+                ping.Send(new INIManager(@"data\Settings.ini").GetPrivateString("Web", "ping", "google.com"));
                 result = true;
             }
             catch (Exception)
@@ -47,11 +47,12 @@ namespace bot
                 {
                     using (WebClient client = new WebClient())
                     {
-                        string latest = client.DownloadString("https://updates.example/polbot/version.txt");
+                        INIManager web = new INIManager(@"data\Settings.ini");
+                        string latest = client.DownloadString(web.GetPrivateString("Web", "version", "https://updates.example/polbot/version.txt"));
                         int latestVersion = Operators.CompareString(latest, Application.ProductVersion, false);
                         if (latestVersion > 0)
                         {
-                            client.DownloadFile("https://updates.example/polbot/bot.exe", Application.StartupPath + "\\botnew.exe");
+                            client.DownloadFile(web.GetPrivateString("Web", "update", "https://updates.example/polbot/bot.exe"), Application.StartupPath + "\\botnew.exe");
                             My.MyProject.Computer.FileSystem.RenameFile(Application.ExecutablePath, "botold.exe");
                             MessageBox.Show("Updating Complete!");
                             System.Diagnostics.Process.Start(Application.StartupPath + "\\botnew.exe");

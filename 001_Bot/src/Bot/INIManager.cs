@@ -22,11 +22,11 @@ namespace bot
         /// </summary>
         public INIManager() : this("") { }
 
-        [DllImport("kernel32.dll")]
+        [DllImport("kernel32")]
         private extern static int GetPrivateProfileString (string section, string key, string def, 
             StringBuilder buffer, int size, string path);
 
-        [DllImport("kernel32.dll")]
+        [DllImport("kernel32")]
         private extern static int WritePrivateProfileString(string section, string key, string str, string path); 
 
         public string GetPrivateString (string aSection, string aKey)
@@ -37,6 +37,16 @@ namespace bot
             // string.
             GetPrivateProfileString(aSection, aKey, null, buffer, SIZE, path);
 
+            return buffer.ToString();
+        }
+
+        /// <summary>
+        /// As above, with aDefault returned when the key or file is missing.
+        /// </summary>
+        public string GetPrivateString(string aSection, string aKey, string aDefault)
+        {
+            StringBuilder buffer = new StringBuilder(SIZE);
+            GetPrivateProfileString(aSection, aKey, aDefault, buffer, SIZE, path);
             return buffer.ToString();
         }
 

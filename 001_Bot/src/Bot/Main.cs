@@ -152,7 +152,7 @@ namespace bot
                     try
                     {
                         WebClient request = new WebClient();
-                        string source = request.DownloadString("https://yandex.ru");
+                        string source = request.DownloadString(new INIManager(@"data\Settings.ini").GetPrivateString("Web", "course", "https://yandex.ru"));
                         // Group 1 holds digits, a comma, then digits; when nothing matches the
                         // value is empty and an empty rate is printed rather than the error text.
                         string value = Regex.Match(source, "<span class=\"inline-stocks__value_inner\">([0-9]+\\,[0-9]+)</span>").Groups[1].Value;
@@ -199,7 +199,7 @@ namespace bot
                     try
                     {
                         WebClient request = new WebClient();
-                        string source = request.DownloadString("https://www.yandex.ru/");
+                        string source = request.DownloadString(new INIManager(@"data\Settings.ini").GetPrivateString("Web", "weather", "https://www.yandex.ru/"));
                         // The pattern contains text as it appears when UTF-8 is read under a
                         // different code page, so it must stay byte-for-byte as written to match.
                         string value = Regex.Match(source, "aria-label=\"(.[0-9]+) В°C").Groups[1].Value;

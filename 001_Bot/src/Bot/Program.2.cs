@@ -11,11 +11,11 @@ namespace bot
         [STAThread]
         static void Main()
         {
-            // Must run before any window is created; Run blocks on the main form until the
-            // application exits.
+            // Must run before any window is created; Run blocks until the application exits. The
+            // program opens with Form2, whose Next shows the main window.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new Main());
+            Application.Run(new Form2());
         }
     }
 }

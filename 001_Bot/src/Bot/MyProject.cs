@@ -1,0 +1,37 @@
+using Microsoft.VisualBasic.Devices;
+using System.Windows.Forms;
+
+namespace bot.My
+{
+    /// <summary>
+    /// The My namespace that Visual Basic gave the code converted from it (Form2): the program's
+    /// forms, one instance each, and the computer's services.
+    /// </summary>
+    internal static class MyProject
+    {
+        public static readonly Computer Computer = new Computer();
+        public static readonly MyForms Forms = new MyForms();
+
+        internal sealed class MyForms
+        {
+            private Main form1;
+
+            /// <summary>
+            /// The main window. Form2 only hides itself when it shows it, so closing the main
+            /// window ends the program.
+            /// </summary>
+            public Main Form1
+            {
+                get
+                {
+                    if (form1 == null || form1.IsDisposed)
+                    {
+                        form1 = new Main();
+                        form1.FormClosed += (sender, e) => Application.Exit();
+                    }
+                    return form1;
+                }
+            }
+        }
+    }
+}
