@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BNSharp;
+using BattleNet = BNSharp.BattleNet;
 
 namespace Bot
 {
