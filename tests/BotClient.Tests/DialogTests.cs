@@ -32,6 +32,10 @@ namespace BotClient.Tests {
                 new[] { "XDG_DATA_HOME", Path.Combine(Home, "data") }, new[] { "XDG_CONFIG_HOME", Path.Combine(Home, "config") }, new[] { "CODEX_HOME", Path.Combine(Home, "codex") } })
                 Environment.SetEnvironmentVariable(pair[0], pair[1]);
             Assert.Equal(Server.Endpoint, Endpoint());
+            // The file dialogs open in the desktop folder and fail where it is missing.
+            Directory.CreateDirectory(Path.Combine(Home, "config"));
+            System.IO.File.WriteAllText(Path.Combine(Home, "config", "user-dirs.dirs"),
+                "XDG_DESKTOP_DIR=\"" + Directory.CreateDirectory(Path.Combine(Home, "desktop")).FullName + "\"\n");
             Console.SetIn(new StringReader(""));
             Console.SetOut(writer = TextWriter.Synchronized(output));
             var thread = new Thread(() => { Window = new BotWindow(); Application.Run(Window); }) { IsBackground = true };
@@ -48,7 +52,8 @@ namespace BotClient.Tests {
         /// <summary>Runs an action through Dispatch on the window's thread; answer handles the dialog it opens.</summary>
         public JToken Run(string action, JObject data = null, Action<Form> answer = null) {
             Task<JToken> task = null;
-            Window.Invoke(new Action(() => {
+            var started = new ManualResetEventSlim();
+            Window.BeginInvoke(new Action(() => {
                 if (answer != null) {
                     var timer = new System.Windows.Forms.Timer { Interval = 200 };
                     timer.Tick += (s, e) => {
@@ -59,8 +64,11 @@ namespace BotClient.Tests {
                     };
                     timer.Start();
                 }
-                task = (Task<JToken>)dispatch.Invoke(Window, new object[] { action, data ?? new JObject() });
+                try { task = (Task<JToken>)dispatch.Invoke(Window, new object[] { action, data ?? new JObject() }); }
+                finally { started.Set(); }
             }));
+            // A dialog left unanswered fails the test rather than holding it.
+            if (!started.Wait(60000)) throw new TimeoutException(action);
             try { if (!task.Wait(60000)) throw new TimeoutException(action); }
             catch (AggregateException failure) { throw failure.InnerException; }
             return task.Result;
@@ -68,7 +76,9 @@ namespace BotClient.Tests {
         /// <summary>Types text into a file dialog's name box, if given, and presses button.</summary>
         public static Action<Form> Choose(string text, string button) {
             return dialog => {
-                if (text != null) All(dialog).OfType<ComboBox>().Where(box => box.GetType() == typeof(ComboBox)).OrderBy(box => box.Top).First().Text = text;
+                // The file name box stands on the row of its label.
+                Label name = All(dialog).OfType<Label>().FirstOrDefault(label => label.Text == "File name:");
+                if (text != null) All(dialog).OfType<ComboBox>().First(box => box.Top == name.Top).Text = text;
                 All(dialog).OfType<Button>().First(item => item.Text == button).PerformClick();
             };
         }
@@ -86,7 +96,7 @@ namespace BotClient.Tests {
             return Task.Run(() => { if (SpinWait.SpinUntil(() => Text.Contains(text), 60000)) change(); });
         }
         public void Dispose() {
-            Window.Invoke(new Action(Window.Close));
+            Window.BeginInvoke(new Action(Window.Close));
             Console.SetOut(console);
             Server.Dispose();
             try { Directory.Delete(Home, true); } catch (IOException) { }
