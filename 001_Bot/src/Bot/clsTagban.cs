@@ -1,6 +1,3 @@
-using System;
-using System.Collections;
-using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -10,61 +7,13 @@ namespace Bot
     /// The tag bans: name patterns with * wildcards (such as "[abc]*") whose matching users are
     /// banned on joining, kept in tagbans.txt beside config.txt, one pattern per line.
     /// </summary>
-    class clsTagban
+    class clsTagban : clsNameList
     {
-        ArrayList tags = new ArrayList();
-
-        static string path()
-        {
-            string rootPath = System.Environment.CurrentDirectory;
-            return rootPath.Insert(rootPath.Length, "\\tagbans.txt");
-        }
-
-        /// <summary>
-        /// Reads the list again, dropping what was held. A missing file is an empty list.
-        /// </summary>
-        public void load()
-        {
-            tags.Clear();
-            if (!File.Exists(path()))
-            {
-                return;
-            }
-            foreach (string line in File.ReadAllLines(path()))
-            {
-                if (line.Trim() != "" && !tags.Contains(line.Trim().ToLower()))
-                {
-                    tags.Add(line.Trim().ToLower());
-                }
-            }
-        }
-
-        public void save()
-        {
-            File.WriteAllLines(path(), (string[])tags.ToArray(typeof(string)));
-        }
+        public clsTagban() : base("tagbans.txt") { }
 
         public bool exist(string tag)
         {
-            return tags.Contains(tag);
-        }
-
-        public void add(string tag)
-        {
-            if (!tags.Contains(tag))
-            {
-                tags.Add(tag);
-            }
-        }
-
-        public void rem(string tag)
-        {
-            tags.Remove(tag);
-        }
-
-        public ArrayList getlist()
-        {
-            return tags;
+            return names.Contains(tag);
         }
 
         /// <summary>
@@ -73,7 +22,7 @@ namespace Bot
         public string get(string name)
         {
             string s = preparecheck(name.Replace("*", ""));
-            foreach (string tag in tags)
+            foreach (string tag in names)
             {
                 if (Regex.IsMatch(s, preparecheck(tag)))
                 {
