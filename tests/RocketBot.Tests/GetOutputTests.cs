@@ -92,8 +92,8 @@ public class GetOutputTests
 		Tick(1, false, 2000, 0, Car(0, 850, -5020, 1.57f, 0, 100)); // at the post: defense from now on
 		var hold = Tick(1.1f, false, 2000, 0, Car(0, 850, -5020, 1.57f, 400, 100));
 		Assert.Equal((-1f, false), (hold.Throttle, hold.Boost));
-		// The ball is still 3500 away, but 1.5 s ahead it is within 4000: attack now.
-		var go = Tick(1.2f, false, -1500, -1200, Car(0, 850, -5020, 1.57f, 400, 100));
+		// The ball is still over 5000 away, but 1.5 s ahead it is within 4000: attack now.
+		var go = Tick(1.2f, false, 0, -1200, Car(0, 850, -5020, 1.57f, 400, 100));
 		Assert.Equal(1, go.Throttle);
 		Assert.Contains(bot.Renderer.Drawn, d => d.StartsWith("line3D DarkBlue (850, -5020, 17)"));
 	}
