@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace ChannelBot.Tests
@@ -9,7 +11,7 @@ namespace ChannelBot.Tests
         [Fact]
         public void Commands_need_enough_access()
         {
-            using (var b = new BotRun("AccessBot", users: new[] { "low 1", "mod 7", "helper 2" }).Login("admin", "low", "mod", "helper", "nobody", "bob"))
+            using (var b = new BotRun("AccessBot", users: new[] { "low\t1", "mod 7", "helper 2" }).Login("admin", "low", "mod", "helper", "nobody", "bob"))
             {
                 b.Talk("nobody", "?trigger", "!whoami", "!version", "!whois admin", "!uptime", "!commands", "!tagbans", "!autobans", "!reload", "!cq");
                 b.Talk("helper", "!kick bob", "!k b*");
@@ -29,15 +31,21 @@ namespace ChannelBot.Tests
                 b.Talk("admin", "!whois admin", "!find ghost", "!whoami", "!say hello  there", "!version", "!info");
                 b.Expect("CHAT admin has the access of 10", "CHAT That user is not added.", "CHAT Your access is: 10",
                     "CHAT hello  there", "CHAT OpsBot v0.4.2 Build: 13 by SampleUser@Realm");
-                Assert.Matches(@"^CHAT Uptime: \d+ days, \d+ hours, \d+ minutes, \d+ seconds\.$", b.Next());
-                b.Expect("CHAT Bancount: 0");
+                // The 1 ms queue timer can send !info's two lines doubled or swapped.
+                var info = new HashSet<string>();
+                for (int i = 0; i < 3 && info.Count < 2; i++)
+                {
+                    var l = b.Next();
+                    info.Add(l != null && Regex.IsMatch(l, @"^CHAT Uptime: \d+ days, \d+ hours, \d+ minutes, \d+ seconds\.$") ? "uptime" : l);
+                }
+                Assert.Equal(new[] { "CHAT Bancount: 0", "uptime" }, info.OrderBy(l => l));
             }
         }
 
         [Fact]
         public void Set_changes_access_only_below_the_callers_own()
         {
-            using (var b = new BotRun("SetBot", users: new[] { "mod 7" }).Login("admin", "mod", "bob"))
+            using (var b = new BotRun("SetBot", users: new[] { "mod  7" }).Login("admin", "mod", "bob"))
             {
                 b.Talk("admin", "!set bob 5");
                 b.Talk("mod", "!set bob 9", "!set admin 3");

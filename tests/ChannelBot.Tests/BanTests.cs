@@ -20,7 +20,7 @@ namespace ChannelBot.Tests
         public void Wildcard_ban_and_kick_match_whole_names_and_spare_operators_and_added_users()
         {
             using (var b = new BotRun("WildBot", users: new[] { "bobby 3" })
-                .Login("admin", "bob1", "jimbob", "bobop ChannelOperator", "bobby", "bob2", "alice", "[xx]joe"))
+                .Login("admin", "bob1", "jimbob", "bobop ChannelOperator", "bobby", "bob2", "alice", "axxbjoe", "[xx]joe"))
             {
                 b.Talk("admin", "!ban BOB* spam", "!kick *ice", "!b [xx]*");
                 b.Expect("CHAT /ban bob1 spam", "CHAT /ban bob2 spam", "CHAT /kick alice", "CHAT /ban [xx]joe");

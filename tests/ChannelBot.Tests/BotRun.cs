@@ -120,9 +120,6 @@ namespace ChannelBot.Tests
         {
             Conn = Server.Accept(Name);
             Assert.NotNull(Conn);
-            // Like a real server, take a moment to log in: on reconnect the bot sets its first-join
-            // flag only after Connect returns.
-            Thread.Sleep(300);
             joined = false;
             Send("LOGINOK", "ENTER " + Name, "CHANNEL 0 The Void");
             Expect("CHAT /join Op Bots");

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
-using System.Threading;
 using Xunit;
 
 namespace ChannelBot.Tests
@@ -27,7 +26,7 @@ namespace ChannelBot.Tests
                 b.Send("CLANLIST ann:Shaman ben:Grunt cid:Shaman dan:Chieftain", "CLANSTATUS ben Shaman", "CLANSTATUS ann Grunt");
                 b.Talk("admin", "!op bob");
                 b.Expect("CHAT /designate bob", "CHAT /rejoin");
-                Thread.Sleep(500); // the queue drops a sent line just after sending it; a like line queued before is skipped
+                b.WaitOut("ME: /rejoin"); // the queue drops a sent line just after sending it; a like line queued before is skipped
                 b.Talk("admin", "!ddp carl");
                 var lines = new List<string>();
                 var sw = Stopwatch.StartNew();

@@ -11,9 +11,13 @@ namespace ChannelBot.Tests
             {
                 b.Talk("admin", "!re");
                 b.Expect(Conn.Closed);
+                // The old connection's reader ends after the bot has set its first-join flag again,
+                // and the last one's after the bot has set exit: a line typed then ends the console loop.
+                b.WaitOut("INFO: Connection closed");
                 b.Login("admin");
                 b.Talk("admin", "!quit");
                 b.Expect(Conn.Closed);
+                b.WaitOut("INFO: Connection closed");
                 b.Type("bye");
                 b.WaitOut("Disconnected; press <enter> to exit.");
             }

@@ -11,7 +11,7 @@ namespace ChannelBot.Tests
             using (var b = new BotRun("JoinBot", tagbans: new[] { "[xx]*" }, autobans: new[] { "eve", "eve2" }).Login("admin"))
             {
                 b.Send("FLAGS JoinBot None", "JOIN eve2", "FLAGS JoinBot ChannelOperator", "INFO joe was banned by admin",
-                    "JOIN joe", "JOIN Eve", "JOIN [XX]kid", "JOIN xxkid", "JOIN admin");
+                    "JOIN joe", "JOIN Eve", "JOIN [XX]kid", "JOIN axxbkid", "JOIN xxkid", "JOIN admin");
                 b.Talk("admin", "!whoami");
                 b.Expect("CHAT /ban joe Ban Evasion", "CHAT /ban Eve Autoban", "CHAT /ban [XX]kid Tagban: [xx]*", "CHAT Your access is: 10");
             }

@@ -30,7 +30,7 @@ namespace Bot
             }
             foreach (string line in File.ReadAllLines(path()))
             {
-                string[] bits = line.Trim().Split(' ');
+                string[] bits = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
                 int access;
                 if (bits.Length == 2 && int.TryParse(bits[1], out access))
                 {

@@ -33,10 +33,11 @@ namespace Bot
         }
 
         /// <summary>
-        /// Turns a pattern into regex text: each * becomes ".*", letters, digits and '_' stay, and
-        /// any other character becomes '.', and the result is put between '&lt;' and '&gt;'. The
-        /// callers pass the names they test through here as well (without stars), so a name's
-        /// text is then matched by the pattern's regex only when the pattern covers the whole name.
+        /// Turns a pattern into regex text: letters, digits and '_' stay, any other character becomes
+        /// '%' and its four hex digits, each * matches any run of these, and the result is put
+        /// between '&lt;' and '&gt;'. The callers pass the names they test through here as well
+        /// (without stars), so a name's text is then matched by the pattern's regex only when the
+        /// pattern covers the whole name, each character but * standing for itself.
         /// </summary>
         public string preparecheck(string pattern)
         {
@@ -45,7 +46,7 @@ namespace Bot
             {
                 if (c == '*')
                 {
-                    sb.Append(".*");
+                    sb.Append(@"(?:\w|%\w{4})*");
                 }
                 else if (char.IsLetterOrDigit(c) || c == '_')
                 {
@@ -53,7 +54,7 @@ namespace Bot
                 }
                 else
                 {
-                    sb.Append('.');
+                    sb.Append('%').Append(((int)c).ToString("x4"));
                 }
             }
             return sb.Append('>').ToString();
