@@ -12,6 +12,7 @@ let nextId = 1;
 let bots = [];
 let bot = null;
 let pending = [];
+let history = [];
 let attached = [];
 let grant = null;
 let localStatus = null;
@@ -61,10 +62,12 @@ function say(text, error) {
   $('status').className = error ? 'error' : '';
 }
 function fail(error) { say(error.message, true); }
+// An action that succeeds clears the error an earlier one left.
+function done() { if ($('status').className === 'error') say(''); }
 function action(id, run) {
   $(id).addEventListener('click', event => {
     event.preventDefault();
-    run().catch(fail);
+    run().then(done, fail);
   });
 }
 function show(name) {
@@ -120,7 +123,9 @@ async function enter(view, local) {
   if (view && bots.some(item => item.id === view.bot_id)) {
     await openBot(view.bot_id);
     $('message').value = view.draft || '';
-  } else if (view && view.panel) $('show-' + view.panel)?.click();
+  }
+  // The chat has no button of its own: openBot has shown it.
+  if (view && view.panel && view.panel !== 'chat') $('show-' + view.panel)?.click();
   for (const item of pending.slice()) submit(item).catch(fail);
   const active = await api('GET', '/v1/turns/active');
   for (const turn of active.turns || []) watch(turn.request_id, turn.bot_id);
@@ -137,7 +142,12 @@ function signedOut(message) {
   call('unread-count', { count: 0 }).catch(() => {});
 }
 action('logout', async () => {
-  await call('logout');
+  try {
+    await call('logout');
+  } catch (error) {
+    // The server has forgotten the session already: signed out all the same.
+    if (error.status !== 401) throw error;
+  }
   signedOut('');
 });
 
@@ -149,7 +159,7 @@ async function loadBots() {
     unread += item.unread || 0;
     const button = el('button', item.name, item.unread ? el('b', String(item.unread)) : '');
     if (bot && bot.id === item.id) button.className = 'current';
-    button.addEventListener('click', () => openBot(item.id).catch(fail));
+    button.addEventListener('click', () => openBot(item.id).then(done, fail));
     return el('li', button);
   }));
   document.title = unread ? `oNyX (${unread})` : 'oNyX';
@@ -163,11 +173,11 @@ $('new-bot').addEventListener('submit', event => {
     $('new-bot-name').value = '';
     await loadBots();
     await openBot(created.bot.id);
-  })().catch(fail);
+  })().then(done, fail);
 });
 
 async function openBot(id) {
-  if (!bot || bot.id !== id) { attached = []; grant = null; }
+  if (!bot || bot.id !== id) { attached = []; grant = null; history = []; }
   bot = bots.find(item => item.id === id);
   $('chat-title').textContent = bot.name;
   showAttached();
@@ -179,12 +189,16 @@ async function openBot(id) {
 
 async function loadChat() {
   const id = bot.id;
-  const history = await api('GET', `/v1/bots/${id}/chat-history`);
+  const loaded = await api('GET', `/v1/bots/${id}/chat-history`);
   if (!bot || bot.id !== id) return;
-  const messages = history.messages || [];
-  // A message the server does not hold yet is shown from pending, once.
+  history = loaded.messages || [];
+  showChat();
+}
+// The chat as last loaded. A message the server does not hold yet is shown from pending, once.
+function showChat() {
+  const messages = history.slice();
   for (const item of pending)
-    if (item.bot_id === id && !messages.some(message => message.source_id === item.request_id))
+    if (item.bot_id === bot.id && !messages.some(message => message.source_id === item.request_id))
       messages.push({ role: 'user', text: item.message, source_id: item.request_id, turn_status: item.status || 'sending' });
   $('messages').replaceChildren(...messages.map(messageItem));
   $('messages').lastElementChild?.scrollIntoView();
@@ -207,7 +221,7 @@ function linked(text) {
     link.href = match[0];
     link.addEventListener('click', event => {
       event.preventDefault();
-      call('external-open', { url: match[0] }).catch(fail);
+      call('external-open', { url: match[0] }).then(done, fail);
     });
     parts.push(text.slice(last, match.index), link);
     last = match.index + match[0].length;
@@ -249,7 +263,7 @@ action('notes-attach', async () => {
 // A message stays in pending, kept by the window, until the server has its turn.
 $('composer').addEventListener('submit', event => {
   event.preventDefault();
-  send().catch(fail);
+  send().then(done, fail);
 });
 $('message').addEventListener('keydown', event => {
   if (event.key === 'Enter' && !event.shiftKey) {
@@ -271,7 +285,7 @@ async function send() {
   $('message').value = '';
   attached = [];
   showAttached();
-  await loadChat();
+  if (bot && bot.id === item.bot_id) showChat();
   await submit(item);
 }
 async function submit(item) {
@@ -284,8 +298,9 @@ async function submit(item) {
       pending = pending.filter(other => other !== item);
       await savePending();
     } else item.status = 'not sent';
-    if (bot && bot.id === item.bot_id) await loadChat();
-    throw error;
+    if (bot && bot.id === item.bot_id) showChat();
+    throw error.status === 0
+      ? new Error('The message was not sent. oNyX keeps it and sends it again at its next start.') : error;
   }
   pending = pending.filter(other => other !== item);
   await savePending();
@@ -336,6 +351,7 @@ function showLocal(status) {
   $('local-enable').hidden = status.enabled;
   $('local-disable').hidden = !status.enabled;
   $('local-install').hidden = status.installed;
+  $('local-powershell').hidden = status.installed;
   $('local-login').hidden = !status.installed || status.authenticated;
   localBot();
 }
@@ -363,6 +379,10 @@ action('local-folder', async () => {
   localBot();
 });
 action('local-open-folder', () => call('local-open-folder', { bot_id: bot.id }));
+action('local-powershell-copy', async () => {
+  await call('clipboard', { text: $('local-powershell-command').textContent });
+  say('Copied.');
+});
 async function configure(kind) {
   await call('local-configure', {
     bot_id: bot.id, kind, grant_id: grant && grant.grant_id, network: $('local-network').checked,
