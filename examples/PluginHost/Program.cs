@@ -2,7 +2,9 @@
 // part. It calls BotPlugin.Configure and serves a few public pages with the plug-in's Body tag
 // (the home page also holds its block), the plug-in's script, its routes and its admin pages, runs
 // the cleanup job on its schedule, and lets the job, the member erase and export events and the
-// operations be run under /admin/job, /admin/event and /admin/op. Sign-in is a stand-in:
+// operations be run under /admin/job, /admin/event and /admin/op. Its settings page
+// /admin/p/bot/_settings shows the plug-in's declared settings in one form and saves them into the
+// settings file. Sign-in is a stand-in:
 // ?member=7 signs in as member 7 and ?member=0 signs out; ?lang=de or ?lang=en picks the language.
 using System.Text.Json.Nodes;
 using NorreRo.Plugin.Abstractions;
@@ -22,7 +24,8 @@ site.Pages.AddRange(
     new("Opening hours", "/hours", "The shop is open Monday to Friday from 9 am to 6 pm and on Saturday from 10 am to 2 pm. On Sundays and holidays the shop is closed."),
     new("Workshop", "/workshop", "The workshop repairs bikes within three days. A basic service costs 49 euros; book a repair by phone on 0711 123456."),
 ]);
-var host = new PluginHost(site, builder.Configuration["settings"] ?? "settings.txt");
+var settingsFile = builder.Configuration["settings"] ?? "settings.txt";
+var host = new PluginHost(site, settingsFile);
 new BotPlugin().Configure(host);
 var block = new PluginBlock(new Dictionary<string, string> { ["heading"] = "Ask our assistant", ["intro"] = "Questions about bikes, opening hours or the workshop?" });
 
@@ -67,6 +70,29 @@ app.Run(async http =>
         return;
     }
     if (host.Routes.ContainsKey(path)) result = await host.RouteAsync(path, Context(), ct);
+    else if (path == section + "/_settings" && form is not null)
+    {
+        // Each changed setting replaces its key's line, or is added at the end.
+        var lines = File.Exists(settingsFile) ? File.ReadAllLines(settingsFile).ToList() : [];
+        foreach (var key in host.Values.Specs.Select(spec => spec.Key).Where(form.ContainsKey))
+        {
+            var value = form[key].ToString().ReplaceLineEndings(" ").Trim();
+            if (value == host.Values.Get(key)) continue;
+            var at = lines.FindIndex(l => !l.TrimStart().StartsWith('#') && l.Split('=', 2) is [var k, _] && k.Trim() == key);
+            if (at >= 0) lines[at] = key + "=" + value;
+            else lines.Add(key + "=" + value);
+        }
+        File.WriteAllLines(settingsFile, lines);
+        result = PluginResult.Redirect(path, "Settings saved.");
+    }
+    else if (path == section + "/_settings")
+        result = new PluginResult
+        {
+            Title = "Settings",
+            Body = "<h1>Settings</h1><form method=\"post\">" + string.Concat(host.Values.Specs.Select(spec =>
+                $"<p><label>{Ui.E(Context().T(spec.Label))} ({spec.Key})<br><input name=\"{spec.Key}\" value=\"{Ui.E(host.Values.Get(spec.Key))}\" size=\"60\"></label></p>"))
+                + "<button class=\"btn\">Save</button></form>",
+        };
     else if (path.StartsWith(section + "/") && host.Admin.Find(path[(section.Length + 1)..]) is { } page)
         result = await page.Handler(Context(page.Values), ct);
     else if (path is "/admin" or "/admin/") result = PluginResult.Redirect(section + "/overview");
@@ -92,8 +118,8 @@ app.Run(async http =>
         return;
     }
     http.Response.ContentType = result.ContentType;
-    await http.Response.WriteAsync(result.Title is null ? result.Body : AdminPage(result, Context().Locale, req.Cookies["flash"]), ct);
     if (result.Title is not null) http.Response.Cookies.Delete("flash");
+    await http.Response.WriteAsync(result.Title is null ? result.Body : AdminPage(result, Context().Locale, req.Cookies["flash"]), ct);
 });
 
 app.Run();
@@ -118,7 +144,7 @@ string AdminPage(PluginResult page, string locale, string? flash) => $$"""
     table{border-collapse:collapse;width:100%}td,th{border-bottom:1px solid #ddd;padding:.3rem;text-align:left}dt{font-weight:bold}</style></head>
     <body><nav><b>{{Ui.E(host.T(locale, host.Admin.Label, []))}}</b>
     {{string.Concat(host.Admin.Pages.Where(p => p.Tab is not null).Select(p => $"<a href=\"{section}/{p.Path}\">{Ui.E(host.T(locale, p.Tab!, []))}</a>"))}}
-    · <a href="/">site</a> · run: <a href="/admin/job/cleanup">cleanup job</a> <a href="/admin/event/host.member.export?id=7">export member 7</a>
+    <a href="{{section}}/_settings">Settings</a> · <a href="/">site</a> · run: <a href="/admin/job/cleanup">cleanup job</a> <a href="/admin/event/host.member.export?id=7">export member 7</a>
     <a href="/admin/event/host.member.erase?id=7">erase member 7</a> <a href="/admin/op/usage.read?days=14">usage.read</a>
     <a href="/admin/op/chat.list?limit=30">chat.list</a> (chat.read: /admin/op/chat.read?session=…)</nav>
     {{(string.IsNullOrEmpty(flash) ? "" : $"<p class=\"alert\">{Ui.E(flash)}</p>")}}

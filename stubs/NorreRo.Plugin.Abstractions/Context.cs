@@ -120,17 +120,19 @@ public sealed class PluginSite
 
     /// <summary>
     /// A plain stand-in for the site's AI connection: it answers the last user message with the
-    /// passage of the later system messages (the context) that shares most words with it, linking
-    /// the page a "[n] Title — /url" heading names, and counts about four characters a token.
+    /// passage of the later system messages (the context, below its heading) that shares most
+    /// words with it, linking the page a "[n] Title — /url" heading names, or, when none shares a
+    /// word, says that the site's pages say nothing about it; it counts about four characters a
+    /// token.
     /// </summary>
     public Task<PluginAiAnswer> AskAiAsync(PluginAiCall call, CancellationToken ct = default)
     {
-        if (!AiEnabled) return Task.FromResult(new PluginAiAnswer(false, null, "no AI connection", 0, 0));
         var question = call.Messages.LastOrDefault(m => m.Role == "user")?.Content ?? "";
-        var best = call.Messages.Where(m => m.Role == "system").Skip(1).SelectMany(m => m.Content.Split("\n\n"))
-            .Select(p => p.Trim()).Where(p => p.Length > 0).OrderByDescending(p => Overlap(p, question)).FirstOrDefault() ?? "";
+        var best = call.Messages.Where(m => m.Role == "system").Skip(1).SelectMany(m => m.Content.Split("\n\n").Skip(1))
+            .Select(p => p.Trim()).Where(p => Overlap(p, question) > 0).OrderByDescending(p => Overlap(p, question)).FirstOrDefault() ?? "";
         var source = Regex.Match(best, @"^\[\d+\] (.+?) — (\S+).*?\n(.*)$", RegexOptions.Singleline);
-        var answer = source.Success ? $"{source.Groups[3].Value} [{source.Groups[1].Value}]({source.Groups[2].Value})" : best;
+        var answer = source.Success ? $"{source.Groups[3].Value} [{source.Groups[1].Value}]({source.Groups[2].Value})"
+            : best.Length > 0 ? best : $"The site's pages say nothing about \"{question}\".";
         if (answer.Length > call.MaxTokens * 4) answer = answer[..(call.MaxTokens * 4)];
         long prompt = (call.Messages.Sum(m => m.Content.Length) + 3) / 4, completion = (answer.Length + 3) / 4;
         return Task.FromResult(new PluginAiAnswer(true, answer, null, prompt, completion));

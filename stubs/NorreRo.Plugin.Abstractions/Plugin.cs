@@ -94,13 +94,12 @@ public sealed record JobSchedule(TimeSpan Interval)
     public static JobSchedule EveryInterval(TimeSpan interval) => new(interval);
 }
 
-public sealed class PluginOperationSpec(string name, string description, string args, bool writes = false, bool confirmationRequired = false)
+/// <summary>An operation's name, description, arguments and flags; this host only needs its name.</summary>
+public sealed class PluginOperationSpec
 {
-    public string Name => name;
-    public string Description => description;
-    public string Args => args;
-    public bool Writes => writes;
-    public bool ConfirmationRequired => confirmationRequired;
+    public PluginOperationSpec(string name, string description, string args, bool writes = false, bool confirmationRequired = false) => Name = name;
+
+    public string Name { get; }
 }
 
 public interface ISettingsBuilder

@@ -26,9 +26,9 @@ public sealed record UiMuted(string Text) : UiNode;
 public sealed record UiInline(UiNode[] Items) : UiNode;
 public sealed record UiLink(string Text, string Url, bool Internal) : UiNode;
 public sealed record UiColumn(string Label, bool Numeric, bool Actions);
-/// <summary>A table row: the text its search looks in, and its cells (text or nodes).</summary>
+/// <summary>A table row: the text a host's search looks in, and its cells (text or nodes).</summary>
 public sealed record UiRow(string Search, object[] Cells);
-/// <summary>A table with a search box; all rows are shown on one page.</summary>
+/// <summary>A table; this host shows all rows on one page, without a search box.</summary>
 public sealed record UiTable(UiColumn[] Columns, UiRow[] Rows, string SearchPlaceholder, int PageSize, string EmptyText) : UiNode
 {
     public UiNode[] Below { get; init; } = [];
@@ -77,9 +77,8 @@ public static class Ui
         UiMuted m => $"<span class=\"muted\">{E(m.Text)}</span> ",
         UiInline i => $"<p>{All(i.Items)}</p>",
         UiLink l => $"<a href=\"{E(l.Url)}\">{E(l.Text)}</a> ",
-        UiTable t => $"<input type=\"search\" placeholder=\"{E(t.SearchPlaceholder)}\" oninput=\"for(const r of this.nextElementSibling.tBodies[0].rows)r.hidden=!r.dataset.search.toLowerCase().includes(this.value.toLowerCase())\">"
-            + $"<table><thead><tr>{string.Concat(t.Columns.Select(c => $"<th>{E(c.Label)}</th>"))}</tr></thead><tbody>"
-            + string.Concat(t.Rows.Select(r => $"<tr data-search=\"{E(r.Search)}\">{string.Concat(r.Cells.Select(c => $"<td>{(c is UiNode n ? Html(n) : E(c?.ToString()))}</td>"))}</tr>"))
+        UiTable t => $"<table><thead><tr>{string.Concat(t.Columns.Select(c => $"<th>{E(c.Label)}</th>"))}</tr></thead><tbody>"
+            + string.Concat(t.Rows.Select(r => $"<tr>{string.Concat(r.Cells.Select(c => $"<td>{(c is UiNode n ? Html(n) : E(c?.ToString()))}</td>"))}</tr>"))
             + $"</tbody></table>{(t.Rows.Length == 0 ? $"<p class=\"empty\">{E(t.EmptyText)}</p>" : "")}{All(t.Below)}",
         _ => throw new NotSupportedException(node.GetType().Name),
     };

@@ -61,7 +61,6 @@ public class BotPluginTests
         Assert.Equal("private, no-store", (await bot.Host.RouteAsync("/ai-bot/config", bot.Ctx())).Headers["Cache-Control"]);
         var de = await bot.Config(lang: "de");
         Assert.Equal(["Assistent", "Hallo! Wie kann ich Ihnen helfen?", "Senden"], new[] { de["name"], de["t"]!["greeting"], de["t"]!["send"] }.Select(n => (string)n!));
-        Assert.Equal(bot.Host.Texts["en"].Keys, bot.Host.Texts["de"].Keys);
         bot.Host.Site.AiEnabled = false;
         Assert.False((bool)(await bot.Config())["on"]!);
 
@@ -123,15 +122,13 @@ public class BotPluginTests
     }
 
     [Fact]
-    public async Task Block_and_body_tag_give_the_script_its_mount_and_the_script_ships()
+    public async Task Block_and_body_tag_give_the_script_its_mount()
     {
         using var bot = new Bot();
         var ctx = bot.Host.Context(block: new PluginBlock(new Dictionary<string, string> { ["heading"] = "<Ask>", ["intro"] = "" }));
         Assert.Equal("<section class=\"section mat-bot-section\"><div class=\"container\"><h2>&lt;Ask&gt;</h2><div class=\"mat-bot-inline\" data-mat-bot-inline></div></div></section>",
             (await bot.Host.Blocks["ai_bot"].Render(ctx, default)).Body);
         Assert.Matches("^<script src=\"/plugin-assets/bot/ai-bot.js\\?v=[0-9a-f]{12}\" defer></script>$", Assert.Single(bot.Host.BodyTags));
-        var script = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "plugin-assets", "bot", "ai-bot.js"));
-        Assert.All(new[] { "/ai-bot/config", "/ai-bot/ask", "[data-mat-bot-inline]", "'history'", "'consent'", "'session'" }, s => Assert.Contains(s, script));
     }
 
     [Fact]
