@@ -76,47 +76,9 @@ app.MapPost("/v1/local-workers/{id}/poll", async (HttpContext context, string id
         JsonObject worker = Server.Worker(context, state, id);
         if (worker == null) return Server.Fail(403, "Unknown local worker.");
         if ((bool?)body["disconnect"] == true) { worker["connected"] = false; return Server.Json(new JsonObject()); }
-        int slots = (int?)body["slots"] ?? 0;
-        worker["connected"] = true; worker["ready"] = (bool?)body["ready"] == true; worker["slots"] = slots;
-        var jobs = new JsonArray(); var cancel = new JsonArray();
-        foreach (JsonObject job in state.Jobs.Values.Where(job => (string)job["worker_id"] == id)) {
-            if ((string)job["state"] == "queued" && jobs.Count < slots) {
-                job["state"] = "running";
-                JsonObject handed = (JsonObject)job["job"].DeepClone();
-                jobs.Add(handed);
-            } else if ((string)job["state"] == "running" && (bool?)job["cancel"] == true) cancel.Add((string)job["job"]["id"]);
-        }
-        return Server.Json(new JsonObject { ["jobs"] = jobs, ["cancel"] = cancel });
-    }
-});
-app.MapPost("/v1/local-workers/{id}/jobs/{job}", async (HttpContext context, string id, string job) => {
-    if (Server.User(context, state) == null) return Server.Fail(401, "Sign in again.");
-    JsonObject body = await Server.Body(context);
-    lock (state.Gate) {
-        if (Server.Worker(context, state, id) == null) return Server.Fail(403, "Unknown local worker.");
-        if (!state.Jobs.TryGetValue(job, out JsonObject record) || (string)record["worker_id"] != id) return Server.Fail(404, "Unknown job.");
-        switch ((string)body["type"]) {
-        case "event":
-            ((JsonArray)record["events"]).Add(body["event"]?.DeepClone());
-            break;
-        case "result":
-            string received = (string)record["result"] ?? "";
-            byte[] sofar = Encoding.UTF8.GetBytes(received);
-            if ((long?)body["offset"] != sofar.Length) return Server.Fail(400, "Result chunk out of order.");
-            byte[] all = sofar.Concat(Convert.FromBase64String((string)body["data"] ?? "")).ToArray();
-            record["result"] = Encoding.UTF8.GetString(all);
-            if ((bool?)body["complete"] == true) {
-                if (Convert.ToHexString(SHA256.HashData(all)).ToLowerInvariant() != (string)body["sha256"]) return Server.Fail(400, "Result digest does not match.");
-                record["state"] = "succeeded";
-            }
-            break;
-        case "failed":
-            record["state"] = "failed"; record["code"] = (string)body["code"];
-            break;
-        default:
-            return Server.Fail(400, "Unknown report.");
-        }
-        return Server.Json(new JsonObject { ["cancelled"] = (bool?)record["cancel"] == true });
+        worker["connected"] = true; worker["ready"] = (bool?)body["ready"] == true; worker["slots"] = (int?)body["slots"] ?? 0;
+        // No job ever waits: a local job needs a project folder on a Windows drive.
+        return Server.Json(new JsonObject { ["jobs"] = new JsonArray(), ["cancel"] = new JsonArray() });
     }
 });
 

@@ -17,7 +17,4 @@ partial class ServerState {
     public readonly Dictionary<string, MemoryStream> Uploads = new Dictionary<string, MemoryStream>();
     /// <summary>Local workers by worker id: {"name", "key", "ready", "slots", "connected"}.</summary>
     public readonly Dictionary<string, JsonObject> Workers = new Dictionary<string, JsonObject>();
-    /// <summary>Jobs for local workers by job id: the job as handed out plus "worker_id", "state",
-    /// "events", "result", "code" and "cancel".</summary>
-    public readonly Dictionary<string, JsonObject> Jobs = new Dictionary<string, JsonObject>();
 }

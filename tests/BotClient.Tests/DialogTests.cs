@@ -1,9 +1,10 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -13,10 +14,17 @@ using Xunit;
 namespace BotClient.Tests {
     /// <summary>
     /// BotWindow in this process, signed into the stand-in server, so a test can answer its file
-    /// and folder dialogs; the WebView2 stand-in writes the page's events to Output.
+    /// and folder dialogs and read its state; the page's side of the WebView2 stand-in is played
+    /// on Console.In and Console.Out, as Bot.exe plays it on standard input and output.
     /// </summary>
     public sealed class InProcessWindow : IDisposable {
-        private static readonly MethodInfo dispatch = typeof(BotWindow).GetMethod("Dispatch", BindingFlags.Instance | BindingFlags.NonPublic);
+        /// <summary>Lines typed to the WebView2 stand-in.</summary>
+        private sealed class Typed : TextReader {
+            public readonly BlockingCollection<string> Lines = new BlockingCollection<string>();
+            public override string ReadLine() { string line; return Lines.TryTake(out line, Timeout.Infinite) ? line : null; }
+        }
+        private readonly Typed input = new Typed();
+        private int calls;
         public readonly BotServerProcess Server = new BotServerProcess();
         public readonly string Home = SessionTests.NewHome();
         private readonly StringWriter output = new StringWriter();
@@ -36,42 +44,36 @@ namespace BotClient.Tests {
             Directory.CreateDirectory(Path.Combine(Home, "config"));
             System.IO.File.WriteAllText(Path.Combine(Home, "config", "user-dirs.dirs"),
                 "XDG_DESKTOP_DIR=\"" + Directory.CreateDirectory(Path.Combine(Home, "desktop")).FullName + "\"\n");
-            Console.SetIn(new StringReader(""));
+            Console.SetIn(input);
             Console.SetOut(writer = TextWriter.Synchronized(output));
             var thread = new Thread(() => { Window = new BotWindow(); Application.Run(Window); }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             Assert.True(SpinWait.SpinUntil(() => Text.Contains("navigated "), 30000));
-            Run("login", new JObject { ["username"] = "owner", ["password"] = "onyx" });
+            Assert.NotNull(Run("login", new JObject { ["username"] = "owner", ["password"] = "onyx" })["result"]);
         }
         /// <summary>Read in a method of its own: Mono sets Api's fields up when it compiles a method that reads them.</summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static string Endpoint() { return Api.Endpoint; }
         public string Text { get { lock (writer) return output.ToString(); } }
 
-        /// <summary>Runs an action through Dispatch on the window's thread; answer handles the dialog it opens.</summary>
-        public JToken Run(string action, JObject data = null, Action<Form> answer = null) {
-            Task<JToken> task = null;
-            var started = new ManualResetEventSlim();
-            Window.BeginInvoke(new Action(() => {
-                if (answer != null) {
-                    var timer = new System.Windows.Forms.Timer { Interval = 200 };
-                    timer.Tick += (s, e) => {
-                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form != Window && form.Visible);
-                        if (dialog == null) return;
-                        timer.Dispose();
-                        answer(dialog);
-                    };
-                    timer.Start();
-                }
-                try { task = (Task<JToken>)dispatch.Invoke(Window, new object[] { action, data ?? new JObject() }); }
-                finally { started.Set(); }
+        /// <summary>Sends an action as the page does and returns the reply; answer handles the dialog it opens.</summary>
+        public JObject Run(string action, JObject data = null, Action<Form> answer = null) {
+            if (answer != null) Window.BeginInvoke(new Action(() => {
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) => {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form != Window && form.Visible);
+                    if (dialog == null) return;
+                    timer.Dispose();
+                    answer(dialog);
+                };
+                timer.Start();
             }));
+            int id = Interlocked.Increment(ref calls); string reply = null;
+            input.Lines.Add(new JObject { ["id"] = id, ["action"] = action, ["data"] = data ?? new JObject() }.ToString(Newtonsoft.Json.Formatting.None));
             // A dialog left unanswered fails the test rather than holding it.
-            if (!started.Wait(60000)) throw new TimeoutException(action);
-            try { if (!task.Wait(60000)) throw new TimeoutException(action); }
-            catch (AggregateException failure) { throw failure.InnerException; }
-            return task.Result;
+            Assert.True(SpinWait.SpinUntil(() => (reply = Text.Split('\n').FirstOrDefault(line => line.StartsWith("{\"id\":" + id + ","))) != null, 60000), action);
+            return JObject.Parse(reply);
         }
         /// <summary>Types text into a file dialog's name box, if given, and presses button.</summary>
         public static Action<Form> Choose(string text, string button) {
@@ -98,6 +100,7 @@ namespace BotClient.Tests {
         public void Dispose() {
             Window.BeginInvoke(new Action(Window.Close));
             Console.SetOut(console);
+            input.Lines.CompleteAdding();
             Server.Dispose();
             try { Directory.Delete(Home, true); } catch (IOException) { }
         }
@@ -124,25 +127,26 @@ namespace BotClient.Tests {
         [Fact]
         public void FileUploadSendsChosenFilesInChunksWithinItsLimits() {
             string a = File("a.bin", 70000), empty = File("empty.txt", 0);
-            JArray files = (JArray)bot.Run("file-upload", Bot(), InProcessWindow.Choose("\"" + a + "\" \"" + empty + "\"", "Open"))["files"];
+            JArray files = (JArray)bot.Run("file-upload", Bot(), InProcessWindow.Choose("\"" + a + "\" \"" + empty + "\"", "Open"))["result"]["files"];
             Assert.Equal(new[] { "uploads/a.bin", "uploads/empty.txt" }, files.Select(file => (string)file["path"]));
             Assert.Equal(70000, (int)files[0]["size"]);
             foreach (string step in new[] { "a.bin · 46%", "a.bin · 93%", "a.bin · 100%", "empty.txt · 100%" })
                 Assert.Contains("{\"event\":\"file-progress\",\"text\":\"Uploading " + step + "\"}", bot.Text);
             bot.Run("file-upload", Bot("__notes__"), InProcessWindow.Choose(a, "Open"));
             Assert.NotNull(bot.Server.Expect("POST /v1/notes/files/upload 200"));
-            Assert.Empty((JArray)bot.Run("file-upload", Bot(), InProcessWindow.Choose(null, "Cancel"))["files"]);
+            Assert.Empty((JArray)bot.Run("file-upload", Bot(), InProcessWindow.Choose(null, "Cancel"))["result"]["files"]);
 
-            Assert.Equal("Choose a bot first.", Assert.Throws<InvalidOperationException>(() => bot.Run("file-upload", Bot("a/b"))).Message);
+            // These failures keep their messages in the window: the page gets the generic error.
+            Assert.Equal(SessionTests.Generic, (string)bot.Run("file-upload", Bot("a/b"))["error"]);
             string seven = string.Join(" ", Enumerable.Range(0, 7).Select(i => "\"" + File(i + ".txt", 1) + "\""));
-            Assert.Equal("Choose at most six files.", Assert.Throws<InvalidOperationException>(() => bot.Run("file-upload", Bot(), InProcessWindow.Choose(seven, "Open"))).Message);
+            Assert.Equal(SessionTests.Generic, (string)bot.Run("file-upload", Bot(), InProcessWindow.Choose(seven, "Open"))["error"]);
             string large = Path.Combine(folder, "large.bin");
             using (var stream = System.IO.File.Create(large)) stream.SetLength(25 * 1024 * 1024 + 1);
-            Assert.Equal("Each attachment must be at most 25 MB.", Assert.Throws<InvalidOperationException>(() => bot.Run("file-upload", Bot(), InProcessWindow.Choose(large, "Open"))).Message);
+            Assert.Equal(SessionTests.Generic, (string)bot.Run("file-upload", Bot(), InProcessWindow.Choose(large, "Open"))["error"]);
 
             string shrinking = File("shrinking.bin", 2000000);
             Task cut = bot.When("Uploading shrinking.bin · ", () => Process.Start("truncate", "-s 40000 \"" + shrinking + "\"").WaitForExit());
-            Assert.Equal("The selected file changed during upload.", Assert.Throws<IOException>(() => bot.Run("file-upload", Bot(), InProcessWindow.Choose(shrinking, "Open"))).Message);
+            Assert.Equal(SessionTests.Generic, (string)bot.Run("file-upload", Bot(), InProcessWindow.Choose(shrinking, "Open"))["error"]);
             cut.Wait();
         }
 
@@ -151,19 +155,21 @@ namespace BotClient.Tests {
             var data = new byte[70000]; new Random(1).NextBytes(data);
             bot.Upload("s.bin", data);
             string target = Path.Combine(folder, "saved.bin");
-            Assert.True((bool)bot.Run("file-save", Bot("b1", "uploads/s.bin", "s.bin"), InProcessWindow.Choose(target, "Save"))["saved"]);
+            Assert.True((bool)bot.Run("file-save", Bot("b1", "uploads/s.bin", "s.bin"), InProcessWindow.Choose(target, "Save"))["result"]["saved"]);
             Assert.Equal(data, System.IO.File.ReadAllBytes(target));
             Assert.Contains("{\"event\":\"file-progress\",\"text\":\"Saving s.bin · 100%\"}", bot.Text);
-            Assert.False((bool)bot.Run("file-save", Bot("b1", "uploads/s.bin", "s.bin"), InProcessWindow.Choose(null, "Cancel"))["saved"]);
-            Assert.Equal("Invalid file.", Assert.Throws<InvalidOperationException>(() => bot.Run("file-save", Bot("b1", " ", "x"))).Message);
+            Assert.False((bool)bot.Run("file-save", Bot("b1", "uploads/s.bin", "s.bin"), InProcessWindow.Choose(null, "Cancel"))["result"]["saved"]);
+            Assert.Equal(SessionTests.Generic, (string)bot.Run("file-save", Bot("b1", " ", "x"))["error"]);
 
             string other = Path.Combine(folder, "other.bin");
-            Assert.Equal(404, Assert.Throws<ApiFailure>(() => bot.Run("file-save", Bot("b1", "uploads/none.bin", "none.bin"), InProcessWindow.Choose(other, "Save"))).Status);
+            JObject missing = bot.Run("file-save", Bot("b1", "uploads/none.bin", "none.bin"), InProcessWindow.Choose(other, "Save"));
+            Assert.Equal("File not found.", (string)missing["error"]);
+            Assert.Equal(404, (int)missing["status"]);
             var big = new byte[2000000]; new Random(2).NextBytes(big);
             bot.Upload("big.bin", big);
             Array.Reverse(big);
             Task change = bot.When("Saving big.bin · ", () => bot.Upload("big.bin", big));
-            Assert.Equal("This file changed during download. Please retry.", Assert.Throws<IOException>(() => bot.Run("file-save", Bot("b1", "uploads/big.bin", "big.bin"), InProcessWindow.Choose(other, "Save"))).Message);
+            Assert.Equal(SessionTests.Generic, (string)bot.Run("file-save", Bot("b1", "uploads/big.bin", "big.bin"), InProcessWindow.Choose(other, "Save"))["error"]);
             change.Wait();
             // Nothing is left behind when the download fails: no target and no temporary file.
             Assert.Equal(new[] { "saved.bin" }, Directory.GetFiles(folder).Select(Path.GetFileName));
@@ -175,12 +181,11 @@ namespace BotClient.Tests {
             Directory.CreateDirectory(Path.GetDirectoryName(codex));
             System.IO.File.Copy(Path.Combine(BotServerProcess.Root, "stubs", "codex", "codex.exe"), codex, true);
             bot.Run("local-login");
-            Assert.True(SpinWait.SpinUntil(() => (bool)bot.Run("local-refresh")["ready"], 20000));
-            Assert.True((bool)bot.Run("local-enable")["enabled"]);
-            var failure = Assert.Throws<LocalFailure>(() => bot.Run("local-folder", null, InProcessWindow.Choose(null, "OK")));
-            Assert.Equal("Choose a project folder on a local Windows drive.", failure.Message);
-            Assert.True((bool)bot.Run("local-folder", null, InProcessWindow.Choose(null, "Cancel"))["cancelled"]);
-            Assert.False((bool)bot.Run("local-disable")["enabled"]);
+            Assert.True(SpinWait.SpinUntil(() => (bool)bot.Run("local-refresh")["result"]["ready"], 20000));
+            Assert.True((bool)bot.Run("local-enable")["result"]["enabled"]);
+            Assert.Equal("Choose a project folder on a local Windows drive.", (string)bot.Run("local-folder", null, InProcessWindow.Choose(null, "OK"))["error"]);
+            Assert.True((bool)bot.Run("local-folder", null, InProcessWindow.Choose(null, "Cancel"))["result"]["cancelled"]);
+            Assert.False((bool)bot.Run("local-disable")["result"]["enabled"]);
         }
 
         [Fact]
@@ -188,6 +193,14 @@ namespace BotClient.Tests {
             bot.Run("clipboard", new JObject { ["text"] = "copied" });
             bot.Run("clipboard", new JObject { ["text"] = "" });
             Assert.Equal("copied", (string)bot.Window.Invoke(new Func<string>(Clipboard.GetText)));
+        }
+
+        [Fact]
+        public void ThemeSetsTheWindowBackground() {
+            bot.Run("window-theme", new JObject { ["theme"] = "light" });
+            Assert.Equal(Color.White.ToArgb(), ((Color)bot.Window.Invoke(new Func<Color>(() => bot.Window.BackColor))).ToArgb());
+            bot.Run("window-theme", new JObject { ["theme"] = "dark" });
+            Assert.Equal(Color.FromArgb(12, 12, 13).ToArgb(), ((Color)bot.Window.Invoke(new Func<Color>(() => bot.Window.BackColor))).ToArgb());
         }
     }
 }

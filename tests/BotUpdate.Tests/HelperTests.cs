@@ -1,11 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Text;
-using System.Threading;
-using System.Windows.Forms;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 using Xunit;
 using static BotUpdate.Tests.ReleaseTests;
@@ -13,46 +11,44 @@ using static BotUpdate.Tests.ReleaseTests;
 namespace BotUpdate.Tests {
     /// <summary>
     /// Bot.Update.exe ends each failure in a message box (the tests end it) and, once it knows its
-    /// staging folder, error.txt there.
+    /// staging folder, writes the message to error.txt there first.
     /// </summary>
     public class HelperTests {
-        /// <summary>Starts Bot.Update.exe from folder with the given argument.</summary>
+        /// <summary>Starts Bot.Update.exe from folder with the given argument; Mono writes each MessageBox.Show call to its output.</summary>
         private static Process Start(string folder, string argument, string home) {
             string helper = Path.Combine(folder, "Bot.Update.exe");
             bool mono = Type.GetType("Mono.Runtime") != null;
-            var start = new ProcessStartInfo(mono ? "mono" : helper, (mono ? "\"" + helper + "\" " : "") + argument) { UseShellExecute = false };
+            var start = new ProcessStartInfo(mono ? "mono" : helper, (mono ? "--trace=M:System.Windows.Forms.MessageBox:Show \"" + helper + "\" " : "") + argument) { UseShellExecute = false, RedirectStandardOutput = true };
             start.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(home, "data");
             start.EnvironmentVariables["LOCALAPPDATA"] = Path.Combine(home, "data");
             return Process.Start(start);
         }
-        /// <summary>Waits for error.txt in folder, ends the helper (its box stays open) and returns the text.</summary>
-        private static string Error(Process process, string folder) {
-            string error = Path.Combine(folder, "error.txt");
+        /// <summary>Waits for the helper's box, ends the helper (the box stays open until answered) and returns the box's message.</summary>
+        private static string Box(Process process) {
             using (process) {
-                for (int tries = 0; tries < 300 && !File.Exists(error); tries++) Thread.Sleep(100);
-                Thread.Sleep(500);
+                // The trace line of the call holds the message and the title; the message spans lines.
+                Task<Match> shown = Task.Run(() => {
+                    string output = "", line;
+                    while ((line = process.StandardOutput.ReadLine()) != null) {
+                        output += line + "\n";
+                        Match call = Regex.Match(output, @"MessageBox:Show \([^)]*\)\(\[STRING:\w+:(.*?)\], \[STRING:\w+:(.*?)\]", RegexOptions.Singleline);
+                        if (call.Success) return call;
+                    }
+                    return null;
+                });
+                Assert.True(shown.Wait(30000));
+                Assert.NotNull(shown.Result);
+                Assert.Equal("oNyX update", shown.Result.Groups[2].Value);
                 Assert.False(process.HasExited);
                 process.Kill();
+                return shown.Result.Groups[1].Value;
             }
-            return File.ReadAllText(error);
         }
 
         [Fact]
-        public void WithoutARequestItOnlyShowsItsBox() {
+        public void WithoutARequestItOnlySaysToOpenTheApp() {
             string home = Folder();
-            using (Process process = Start(AppDomain.CurrentDomain.BaseDirectory, "", home)) {
-                bool shown = false;
-                // The box is the helper's only window; its title names it.
-                for (int tries = 0; tries < 100 && !shown; tries++) {
-                    Thread.Sleep(200);
-                    var list = Process.Start(new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true });
-                    shown = list.StandardOutput.ReadToEnd().Contains("\"oNyX update\"");
-                    list.WaitForExit();
-                }
-                Assert.True(shown);
-                Assert.False(process.HasExited);
-                process.Kill();
-            }
+            Assert.Equal("Open oNyX to install an update.\n\nYour previous version is available.", Box(Start(AppDomain.CurrentDomain.BaseDirectory, "", home)));
             Assert.False(Directory.Exists(Path.Combine(home, "data")));
             Directory.Delete(home, true);
         }
@@ -61,7 +57,8 @@ namespace BotUpdate.Tests {
         public void ARequestOutsideTheUpdatesFolderIsRefused() {
             string folder = Folder(), request = Path.Combine(folder, "request.json");
             File.WriteAllText(request, "{\"target\":\"" + folder.Replace("\\", "\\\\") + "\",\"pid\":1,\"started\":0}");
-            Assert.Equal("Invalid update location.", Error(Start(AppDomain.CurrentDomain.BaseDirectory, "\"" + request + "\"", folder), folder));
+            Box(Start(AppDomain.CurrentDomain.BaseDirectory, "\"" + request + "\"", folder));
+            Assert.Equal("Invalid update location.", File.ReadAllText(Path.Combine(folder, "error.txt")));
             Directory.Delete(folder, true);
         }
 
@@ -85,7 +82,8 @@ namespace BotUpdate.Tests {
                 ["signature"] = Convert.ToBase64String(new byte[384])
             }.ToString());
             string request = "\"" + Path.Combine(staging, "request.json") + "\"";
-            Assert.Equal("This update could not be verified. Nothing was installed.", Error(Start(staging, request, home), staging));
+            Box(Start(staging, request, home));
+            Assert.Equal("This update could not be verified. Nothing was installed.", File.ReadAllText(Path.Combine(staging, "error.txt")));
             Assert.Equal("installed app", File.ReadAllText(Path.Combine(target, "Bot.exe")));
             Assert.False(Directory.Exists(Path.Combine(staging, "previous")));
             Directory.Delete(home, true);

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Xunit;
 using static BotUpdate.Tests.ReleaseTests;
 
@@ -26,16 +27,25 @@ namespace BotUpdate.Tests {
         }
 
         [Fact]
-        public void AFailedInstallRollsBackWhatItCopied() {
+        public void AFailedCopyRollsBackToTheTargetAsItWas() {
             string root = Folder(), staged = Path.Combine(root, "new"), target = Path.Combine(root, "target"), backup = Path.Combine(root, "previous");
             Write(staged, "Bot.exe", "new app"); Write(staged, "data.bin", "data");
             Write(target, "Bot.exe", "old app");
-            // A folder where the second file goes: its copy fails after Bot.exe was replaced.
-            Directory.CreateDirectory(Path.Combine(target, "data.bin"));
-            Assert.ThrowsAny<System.Exception>(() => new InstallTransaction(Describe(staged, "Bot.exe", "data.bin"), staged, target, backup).Install());
-            Assert.Equal("old app", File.ReadAllText(Path.Combine(target, "Bot.exe")));
+            // A folder where the second file goes, holding a file of that name (Mono copies into
+            // such a folder): its copy fails after Bot.exe was replaced.
+            Write(target, "data.bin/data.bin", "mine");
+            string before = Listing(target);
+            System.Exception failure = Assert.ThrowsAny<System.Exception>(() => new InstallTransaction(Describe(staged, "Bot.exe", "data.bin"), staged, target, backup).Install());
+            // Not a check's failure: the checks throw UpdateFailure.
+            Assert.IsNotType<UpdateFailure>(failure);
+            Assert.Equal(before, Listing(target));
             Assert.False(File.Exists(Path.Combine(backup, "Bot.exe")));
             Directory.Delete(root, true);
+        }
+        /// <summary>Every folder and file under folder, with each file's text.</summary>
+        private static string Listing(string folder) {
+            return string.Join("\n", Directory.GetFileSystemEntries(folder, "*", SearchOption.AllDirectories).OrderBy(path => path)
+                .Select(path => path.Substring(folder.Length) + (File.Exists(path) ? " " + File.ReadAllText(path) : "/")));
         }
     }
 }
