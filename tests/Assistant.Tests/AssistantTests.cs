@@ -30,6 +30,7 @@ namespace Assistant.Tests
         readonly int port;
         readonly Process server;
         readonly List<Process> bots = new List<Process>();
+        Process wm;
         Main main;
 
         public AssistantTests()
@@ -62,11 +63,19 @@ namespace Assistant.Tests
             Application.DoEvents(); // lets the closed windows go from the display
             foreach (var p in bots.Where(p => !p.HasExited))
                 p.Kill();
+            wm?.Kill();
             if (!server.HasExited)
                 server.Kill();
             Environment.SetEnvironmentVariable("PATH", path);
             Environment.CurrentDirectory = Out;
             Directory.Delete(dir, true);
+        }
+
+        /// <summary>Starts a window manager with a tray (Debian's jwm) on the display: bare Xvfb minimises nothing.</summary>
+        void Jwm()
+        {
+            wm = Process.Start(new ProcessStartInfo("jwm") { UseShellExecute = false });
+            X.Tray();
         }
 
         string Dir(string name) => Directory.CreateDirectory(Path.Combine(dir, name)).FullName;
@@ -266,6 +275,20 @@ namespace Assistant.Tests
                 "!random", "!sharp", "!programs", "!translate" }, text.Select(l => l.Split(' ')[0]));
         }
 
+        [Fact]
+        public void MinimisingHidesTheWindowInTheTrayAndADoubleClickBringsItBack()
+        {
+            Jwm();
+            Open();
+            main.WindowState = FormWindowState.Minimized;
+            Until(() => { Application.DoEvents(); return !main.Visible; });
+            Until(() => { Application.DoEvents(); return X.Find("This application was hidden. To reset it just double click on its icon on task panel") != IntPtr.Zero; });
+            Assert.False(X.Viewable(main.Handle));
+            Assert.Equal("Robo", ((NotifyIcon)Get(main, "notifyIcon1")).Text);
+            Call(main, "notifyIcon1_DoubleClick", null, EventArgs.Empty);
+            Until(() => { Application.DoEvents(); return X.Viewable(main.Handle) && main.WindowState == FormWindowState.Normal; });
+        }
+
         [Theory]
         [InlineData("nohost.invalid", "0.0", "Error")]
         [InlineData("localhost", "0.0", "PolBot")]
@@ -284,7 +307,9 @@ namespace Assistant.Tests
         {
             foreach (var f in new[] { "bot.exe", "libkernel32.so" }) // no bot.exe.config: the program runs without it
                 File.Copy(Path.Combine(Out, f), Path.Combine(dir, f), true);
-            var bot = Process.Start(new ProcessStartInfo("mono", "bot.exe") { UseShellExecute = false, WorkingDirectory = dir });
+            var start = new ProcessStartInfo("mono", "bot.exe") { UseShellExecute = false, WorkingDirectory = dir };
+            start.EnvironmentVariables["LD_LIBRARY_PATH"] = dir; // as the README starts it
+            var bot = Process.Start(start);
             bots.Add(bot);
             return bot;
         }
@@ -301,18 +326,20 @@ namespace Assistant.Tests
         }
 
         [Fact]
-        public void ExitButtonEnds()
+        public void ExitButtonEndsAlsoWithItsIconInATray()
         {
+            Jwm();
             var bot = Bot();
             X.Close(X.Wait("Error"));
             X.Gone("Error");
             X.Click(X.Wait("Next"));
             X.Click(X.Wait("Exit"));
             Assert.True(bot.WaitForExit(20000));
+            Assert.Equal(0, bot.ExitCode);
         }
 
         [Fact]
-        public void NewerVersionIsDownloadedInPlaceOfTheOldAndStartedAndCleansUp()
+        public void NewerVersionIsDownloadedInPlaceOfTheOldAndStartedAndCleansUpAndRuns()
         {
             Ini(ping: "localhost");
             File.WriteAllText(Path.Combine(www, "version.txt"), "9.9");
@@ -325,8 +352,14 @@ namespace Assistant.Tests
             Assert.True(bot.WaitForExit(20000));
             X.Close(X.Wait("Error")); // shown by botnew.exe after its clean-up
             Assert.True(File.Exists("bot.exe") && !File.Exists("botnew.exe") && !File.Exists("botold.exe"));
-            X.Close(X.Wait("PolBot"));
-            X.Gone("PolBot");
+            X.Gone("Error");
+            X.Click(X.Wait("Next"));
+            X.Click(X.Wait("Settings")); // the main window's button: its dialog shows the names the main window read
+            X.Wait("Ann");
+            X.Wait("Robo");
+            X.Click(X.Wait("Cancel"));
+            X.Click(X.Wait("Exit"));
+            X.Gone("Bot");
         }
     }
 }

@@ -17,6 +17,8 @@ namespace Assistant.Tests
         [DllImport(Lib)] static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
         [DllImport(Lib)] static extern int XSendEvent(IntPtr display, IntPtr w, bool propagate, IntPtr mask, long[] e);
         [DllImport(Lib)] static extern int XFlush(IntPtr display);
+        [DllImport(Lib)] static extern int XGetWindowAttributes(IntPtr display, IntPtr w, long[] attributes);
+        [DllImport(Lib)] static extern IntPtr XGetSelectionOwner(IntPtr display, IntPtr selection);
 
         static readonly IntPtr D = XOpenDisplay(IntPtr.Zero);
 
@@ -88,6 +90,26 @@ namespace Assistant.Tests
                     throw new TimeoutException("window stays: " + name);
                 Thread.Sleep(200);
             }
+        }
+
+        /// <summary>Waits until a tray runs on the display.</summary>
+        public static void Tray()
+        {
+            var watch = Stopwatch.StartNew();
+            while (XGetSelectionOwner(D, XInternAtom(D, "_NET_SYSTEM_TRAY_S0", false)) == IntPtr.Zero)
+            {
+                if (watch.ElapsedMilliseconds > 30000)
+                    throw new TimeoutException("no tray");
+                Thread.Sleep(200);
+            }
+        }
+
+        /// <summary>Whether the window is on the screen (map state IsViewable).</summary>
+        public static bool Viewable(IntPtr w)
+        {
+            var a = new long[17]; // XWindowAttributes
+            XGetWindowAttributes(D, w, a);
+            return a[11] >> 32 == 2; // map_state, the 4 bytes after map_installed
         }
 
         /// <summary>Presses and releases the left button inside the window (in its client area).</summary>

@@ -24,6 +24,7 @@ namespace bot
             this.SettingsButton = new System.Windows.Forms.Button();
             this.CommandsButton = new System.Windows.Forms.Button();
             this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
+            this.components.Add(this.notifyIcon1); // Mono's NotifyIcon(IContainer) doesn't add itself; left undisposed, the icon crashes the exit under a tray
             this.SuspendLayout();
             // 
             // ConsoleBox
