@@ -1,14 +1,19 @@
+using System.Diagnostics;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace BotClient.Tests {
     /// <summary>
-    /// Closing, and closing while a turn post is in flight. Maximising and minimising need a window
-    /// manager, the unread badge Windows' taskbar and the balloon a window without focus, which this
+    /// Closing, closing while a turn post is in flight, and maximising and minimising under jwm (bare
+    /// Xvfb has no window manager), which changes every window on the display, so these run alone.
+    /// The unread badge needs Windows' taskbar and the balloon a window without focus, which this
     /// Mono never reports (see the README); the theme is checked in this process (DialogTests).
     /// </summary>
+    [Collection("window in this process")]
     public class WindowTests {
         [Fact]
         public void WindowCloseEndsTheProgram() {
@@ -16,6 +21,36 @@ namespace BotClient.Tests {
                 Assert.NotNull(bot.Expect("navigated "));
                 Assert.Empty((JObject)bot.Call(1, "window-close")["result"]);
                 Assert.True(BotServerProcess.Exits(bot, 20));
+            }
+        }
+
+        [Fact]
+        public void MaximizeTogglesAndMinimizeIconifiesUnderAWindowManager() {
+            using (var bot = new BotProcess()) {
+                Assert.NotNull(bot.Expect("navigated "));
+                // Started while the window holds the display: Xvfb resets when its last client leaves.
+                using (Process wm = Process.Start(new ProcessStartInfo("jwm") { UseShellExecute = false })) {
+                    try {
+                        Assert.True(SpinWait.SpinUntil(() => X("xprop", "-root _NET_SUPPORTING_WM_CHECK").Contains("window id"), 20000));
+                        // The window manager acts after the reply; the window's resize then sends window-state.
+                        bot.Send("{\"id\":1,\"action\":\"window-maximize\",\"data\":{}}");
+                        Assert.NotNull(bot.Expect("{\"event\":\"window-state\",\"integrated\":false,\"maximized\":true}"));
+                        Assert.True((bool)bot.Call(2, "window-state")["result"]["maximized"]);
+                        bot.Send("{\"id\":3,\"action\":\"window-maximize\",\"data\":{}}");
+                        Assert.NotNull(bot.Expect("{\"event\":\"window-state\",\"integrated\":false,\"maximized\":false}"));
+                        bot.Send("{\"id\":4,\"action\":\"window-minimize\",\"data\":{}}");
+                        // Windows of other tests may still be there with the same name; none of them is minimised.
+                        Assert.True(SpinWait.SpinUntil(() => X("xwininfo", "-root -tree").Split('\n').Where(line => line.Contains("\"oNyX\"")).Any(
+                            line => X("xprop", "-id " + line.Trim().Split(' ')[0] + " WM_STATE").Contains("Iconic")), 20000));
+                    } finally { wm.Kill(); wm.WaitForExit(); }
+                }
+            }
+        }
+        static string X(string program, string arguments) {
+            using (Process p = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true })) {
+                string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return output;
             }
         }
 
