@@ -11,6 +11,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
@@ -74,15 +76,28 @@ namespace Microsoft.Web.WebView2.Core {
 
         internal CoreWebView2(SynchronizationContext context) {
             this.context = context;
-            TextReader input = Console.In;
+            // Waits for input in short polls, not in one blocking read: at exit Mono can miss the abort
+            // of a background thread that is blocked in read() and then waits for it for ever.
             new Thread(() => {
-                string line;
-                while ((line = input.ReadLine()) != null) {
-                    string text = line;
-                    this.context.Post(_ => Page(text), null);
+                var line = new List<byte>();
+                var buffer = new byte[4096];
+                while (true) {
+                    var ready = new PollFd { Fd = 0, Events = 1 };
+                    if (poll(ref ready, (UIntPtr)1, 200) <= 0) continue;
+                    long count = (long)read(0, buffer, (IntPtr)buffer.Length);
+                    if (count <= 0) return;
+                    for (int i = 0; i < count; i++) {
+                        if (buffer[i] != '\n') { line.Add(buffer[i]); continue; }
+                        string text = Encoding.UTF8.GetString(line.ToArray()).TrimEnd('\r');
+                        line.Clear();
+                        this.context.Post(_ => Page(text), null);
+                    }
                 }
             }) { IsBackground = true }.Start();
         }
+        private struct PollFd { public int Fd; public short Events, Revents; }
+        [DllImport("libc", SetLastError = true)] private static extern int poll(ref PollFd fds, UIntPtr count, int timeout);
+        [DllImport("libc", SetLastError = true)] private static extern IntPtr read(int fd, byte[] buffer, IntPtr count);
         public void AddWebResourceRequestedFilter(string uri, CoreWebView2WebResourceContext context) {
             filters.Add(new Regex("^" + Regex.Escape(uri).Replace("\\*", ".*") + "$"));
         }

@@ -4,6 +4,10 @@ using System.Diagnostics;
 using System.IO;
 using Newtonsoft.Json.Linq;
 
+// Test classes run one at a time: each starts its own Bot.exe and stand-in server, and side by side
+// they crowd a small machine past the tests' timeouts.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace BotClient.Tests {
     /// <summary>
     /// Runs Bot.exe as the README starts it, with a home folder of its own, and plays the page

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
@@ -15,15 +14,10 @@ namespace BotClient.Tests {
     /// <summary>
     /// BotWindow in this process, signed into the stand-in server, so a test can answer its file
     /// and folder dialogs and read its state; the page's side of the WebView2 stand-in is played
-    /// on Console.In and Console.Out, as Bot.exe plays it on standard input and output.
+    /// as lines handed to it on the window's thread, as if typed, and on Console.Out, as Bot.exe
+    /// plays it on standard input and output.
     /// </summary>
     public sealed class InProcessWindow : IDisposable {
-        /// <summary>Lines typed to the WebView2 stand-in.</summary>
-        private sealed class Typed : TextReader {
-            public readonly BlockingCollection<string> Lines = new BlockingCollection<string>();
-            public override string ReadLine() { string line; return Lines.TryTake(out line, Timeout.Infinite) ? line : null; }
-        }
-        private readonly Typed input = new Typed();
         private int calls;
         public readonly BotServerProcess Server = new BotServerProcess();
         public readonly string Home = SessionTests.NewHome();
@@ -44,7 +38,6 @@ namespace BotClient.Tests {
             Directory.CreateDirectory(Path.Combine(Home, "config"));
             System.IO.File.WriteAllText(Path.Combine(Home, "config", "user-dirs.dirs"),
                 "XDG_DESKTOP_DIR=\"" + Directory.CreateDirectory(Path.Combine(Home, "desktop")).FullName + "\"\n");
-            Console.SetIn(input);
             Console.SetOut(writer = TextWriter.Synchronized(output));
             var thread = new Thread(() => { Window = new BotWindow(); Application.Run(Window); }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
@@ -70,10 +63,16 @@ namespace BotClient.Tests {
                 timer.Start();
             }));
             int id = Interlocked.Increment(ref calls); string reply = null;
-            input.Lines.Add(new JObject { ["id"] = id, ["action"] = action, ["data"] = data ?? new JObject() }.ToString(Newtonsoft.Json.Formatting.None));
+            Type(new JObject { ["id"] = id, ["action"] = action, ["data"] = data ?? new JObject() }.ToString(Newtonsoft.Json.Formatting.None));
             // A dialog left unanswered fails the test rather than holding it.
             Assert.True(SpinWait.SpinUntil(() => (reply = Text.Split('\n').FirstOrDefault(line => line.StartsWith("{\"id\":" + id + ","))) != null, 60000), action);
             return JObject.Parse(reply);
+        }
+        /// <summary>Hands the WebView2 stand-in a line as if typed on its standard input.</summary>
+        private void Type(string line) {
+            var core = Window.Controls.OfType<Microsoft.Web.WebView2.WinForms.WebView2>().Single().CoreWebView2;
+            var page = core.GetType().GetMethod("Page", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            Window.BeginInvoke(new Action(() => page.Invoke(core, new object[] { line })));
         }
         /// <summary>Types text into a file dialog's name box, if given, and presses button.</summary>
         public static Action<Form> Choose(string text, string button) {
@@ -100,7 +99,6 @@ namespace BotClient.Tests {
         public void Dispose() {
             Window.BeginInvoke(new Action(Window.Close));
             Console.SetOut(console);
-            input.Lines.CompleteAdding();
             Server.Dispose();
             try { Directory.Delete(Home, true); } catch (IOException) { }
         }

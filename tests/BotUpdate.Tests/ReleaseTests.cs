@@ -3,6 +3,8 @@ using System.Diagnostics;
 using System.IO;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace BotUpdate.Tests {
     /// <summary>The helper's own copy of the release checks that it installs with.</summary>
     public class ReleaseTests {
