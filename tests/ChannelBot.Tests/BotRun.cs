@@ -142,12 +142,13 @@ namespace ChannelBot.Tests
         /// <summary>Sends chat lines from one user.</summary>
         public void Talk(string user, params string[] texts) => Send(texts.Select(t => "TALK " + user + " None " + t).ToArray());
 
-        /// <summary>The next line the bot sends. The bot's 1 ms queue timer can run two ticks at once
-        /// while its first send is still being compiled, sending "/join" twice; a repeat is skipped.</summary>
+        /// <summary>The next line the bot sends. The bot's 1 ms queue timer can run several ticks at once
+        /// while its first send is still being compiled, sending "/join" more than once; repeats are skipped.</summary>
         public string Next(int ms = 20000)
         {
             var l = Conn.Next(ms);
-            return joined && l == "CHAT /join Op Bots" ? Conn.Next(ms) : l;
+            while (joined && l == "CHAT /join Op Bots") l = Conn.Next(ms);
+            return l;
         }
 
         /// <summary>The next lines the bot sends are exactly these.</summary>
