@@ -9,9 +9,9 @@ using System.Net.Sockets;
 using System.Threading;
 using Xunit;
 
-// Test classes are separate collections; most of their time is spent waiting for the bot's paced
-// replies, so more of them run at once than there are cores.
-[assembly: CollectionBehavior(MaxParallelThreads = 3)]
+// Test classes run one at a time: Mono 6.8 has crashed the test host while several of them started
+// side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace ChannelBot.Tests
 {
