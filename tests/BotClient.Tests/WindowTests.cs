@@ -9,11 +9,10 @@ using Xunit;
 namespace BotClient.Tests {
     /// <summary>
     /// Closing, closing while a turn post is in flight, and maximising and minimising under jwm (bare
-    /// Xvfb has no window manager), which changes every window on the display, so these run alone.
+    /// Xvfb has no window manager), which changes every window on the display.
     /// The unread badge needs Windows' taskbar and the balloon a window without focus, which this
     /// Mono never reports (see the README); the theme is checked in this process (DialogTests).
     /// </summary>
-    [Collection("window in this process")]
     public class WindowTests {
         [Fact]
         public void WindowCloseEndsTheProgram() {
