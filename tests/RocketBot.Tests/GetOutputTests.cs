@@ -64,7 +64,7 @@ public class GetOutputTests
 	[InlineData(3000, true, 0, 1, false, true)]   // beyond 1400 + speed: speedflip
 	[InlineData(2200, true, 0, 0, true, false)]   // 950 + speed to 1400 + speed: flip
 	[InlineData(1500, true, 1, 1, false, false)]  // nearer: drive at the pad
-	[InlineData(3000, false, 0, 0, false, false)] // pad taken: nothing this tick
+	[InlineData(3000, false, 1, 1, false, false)] // pad taken: heads for the post
 	// The pad is dead ahead, so the steer's side is left to rounding; its size is checked.
 	public void RetreatsToTheBackPadUnder80Boost(float dist, bool padActive, float throttle, float steer, bool jump, bool boost)
 	{
@@ -116,6 +116,25 @@ public class GetOutputTests
 		while (t < 3 && !bot.Renderer.Drawn.Any(s => s.StartsWith("text3D \"RETREAT\"")))
 			Tick(t += 0.05f, false, 2500, 0, Car(0, 0, -3000, 1.5708f, 1500, 100));
 		Assert.InRange(t, 1.9f, 2.3f);
+	}
+
+	[Fact]
+	public void PlaysWithoutAnOpponent()
+	{
+		var me = Car(0, 0, -4400, 1.5708f, 600, 100);
+		var packet = new GameTickPacket(new[] { me }, Enumerable.Range(0, 34).Select(i => new BoostPadState(true, 0)).ToArray(),
+			new BallInfo(new Physics(new Vector3(0, -3000, 92.75f), new Rotator(), new Vector3(), new Vector3())), new GameInfo(1, 300, false));
+		bot.StartTick(Field, packet);
+		var c = bot.GetOutput(packet);
+		Assert.Equal((1f, true), (c.Throttle, c.Boost));
+	}
+
+	// A single jump rises 74.6 in its first 0.2 s, then to about 232 near 0.85 s.
+	[Fact]
+	public void JumpReadyGivesTheTimeToASingleJumpsHeight()
+	{
+		Assert.Equal(0.2, Math.Round(Bot.Util.JumpReady(74.61f, false), 2));
+		Assert.InRange(Bot.Util.JumpReady(232, false), 0.8f, 0.9f);
 	}
 
 	[Fact]

@@ -192,8 +192,8 @@ namespace Bot
 				return controls;
 			}
 
-			// Needs at least one opponent, and only the first is compared.
-			if (ballPos.Y * div < opponents[0].pos.Y * div)
+			// Only the first opponent is compared; with none, the ball never passes one.
+			if (opponents.Count > 0 && ballPos.Y * div < opponents[0].pos.Y * div)
 			{
 				sj = true;
 				state = 2;
@@ -223,7 +223,7 @@ namespace Bot
 				// The retreat target sits 50 units from the post toward X = 0.
 				Vector3 targetRetreat = closestPost - new Vector3(50 * Util.Sign(closestPost.X), post * div, 0);
 				var retreatDist = (targetRetreat - botCar.pos).Length();
-				// Returns here even when the pad is inactive, leaving zero throttle for this tick.
+				// Under 80 boost, heads for the back pad while it is active, else for the post.
 				if (botCar.boost < 80)
 				{
 					Boost boost = Util.RetreatingBoost(activePads, botCar.pos.X, Team);
@@ -259,10 +259,10 @@ namespace Bot
 								}
 							}
 						}
+						return controls;
 					}
-					return controls;
 				}
-				else if (retreatDist > 150)
+				if (retreatDist > 150)
 				{
 					// Under 500 away, the state becomes 1 but the car still drives toward the
 					// target this tick.

@@ -269,7 +269,7 @@ namespace Bot
 		public static float JumpReady(float h, bool opponent)
 		{
 			if (h <= 74.6) return 0 + (float)Math.Sqrt(h / 405 + Math.Pow(0, 2));
-			else if (h <= 494.8 - 325 * Math.Pow(292, 2) / Math.Pow(325, 2) && !opponent) return 0 - (float)Math.Sqrt(-h / 325 - 0.08984615384615384 + Math.Pow(0, 2));
+			else if (h <= 494.8 - 325 * Math.Pow(292, 2) / Math.Pow(325, 2) && !opponent) return 292f / 325 - (float)Math.Sqrt(-h / 325 - 0.08984615384615384 + Math.Pow(292.0 / 325, 2));
 			else if (h <= 1180 - 325 * Math.Pow(1, 2) - 97 && opponent) return 1 - (float)Math.Sqrt(-h / 325 + Math.Pow(1, 2) - 0);
 			else return 0;
 		}
