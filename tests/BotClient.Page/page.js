@@ -390,7 +390,7 @@ async function eachControlAnswersFromBotExe() {
   await hidden('#app');
 }
 
-async function signingOutOfASessionTheServerForgotShowsTheSignIn() {
+async function signingOutOfASessionTheServerForgotOrWhileItIsCutOffShowsTheSignIn() {
   await page.fill('#username', 'owner');
   await page.fill('#password', 'onyx');
   replied(await click('#signin button', 'login'), { pending: null });
@@ -403,6 +403,17 @@ async function signingOutOfASessionTheServerForgotShowsTheSignIn() {
   await page.waitForSelector('#signin');
   await hidden('#app');
   await shows('#status', '');
+  // With the server cut off, Bot.exe signs out all the same and the page says why the server wasn't told.
+  await page.fill('#username', 'owner');
+  await page.fill('#password', 'onyx');
+  replied(await click('#signin button', 'login'), { pending: null });
+  await page.waitForSelector('#app');
+  setOnline(false);
+  const cut = await click('#logout', 'logout');
+  assert.strictEqual(cut.reply.status, 0);
+  await page.waitForSelector('#signin');
+  await hidden('#app');
+  await shows('#status.error', cut.reply.error);
 }
 
 (async () => {
@@ -419,7 +430,7 @@ async function signingOutOfASessionTheServerForgotShowsTheSignIn() {
     browser = await chromium.launch({ executablePath: process.env.CHROMIUM || '/usr/bin/chromium',
       args: ['--no-sandbox', '--disable-gpu', '--no-first-run', '--disable-background-networking', '--disable-component-update', '--disable-sync'] });
     for (const test of [signInAddABotSendAndSeeTheReply, aMessageSentOfflineIsShownKeptAndSentAtTheNextStart,
-      theViewKeptOverAnUpdateComesBack, eachControlAnswersFromBotExe, signingOutOfASessionTheServerForgotShowsTheSignIn]) {
+      theViewKeptOverAnUpdateComesBack, eachControlAnswersFromBotExe, signingOutOfASessionTheServerForgotOrWhileItIsCutOffShowsTheSignIn]) {
       try {
         problems.length = expected.length = 0;
         setOnline(true);

@@ -84,6 +84,11 @@ namespace BotClient.Tests {
                 Assert.Equal(JTokenType.Null, start["result"]["error"].Type);
                 // Signed out, the worker actions are refused before they run.
                 Assert.Equal("Sign into oNyX first.", (string)bot.Call(4, "local-status")["error"]);
+                // With the server gone, the failure is reported and the saved session forgotten all the same.
+                Login(bot, 5, true);
+                server.Dispose();
+                Assert.Equal(0, (int)bot.Call(6, "logout")["status"]);
+                Assert.Equal(JTokenType.Null, bot.Call(7, "bootstrap")["result"]["error"].Type);
             }
             Directory.Delete(home, true);
         }

@@ -42,6 +42,23 @@ namespace BotUpdate.Tests {
             Assert.False(File.Exists(Path.Combine(backup, "Bot.exe")));
             Directory.Delete(root, true);
         }
+        [Fact]
+        public void ARollbackTriedAgainKeepsWhatTheFirstPutBack() {
+            string root = Folder(), staged = Path.Combine(root, "new"), target = Path.Combine(root, "target"), backup = Path.Combine(root, "previous");
+            Write(staged, "Bot.exe", "new app"); Write(staged, "lib.dll", "new lib");
+            Write(target, "Bot.exe", "old app"); Write(target, "lib.dll", "old lib");
+            InstallTransaction install = new InstallTransaction(Describe(staged, "Bot.exe", "lib.dll"), staged, target, backup);
+            install.Install();
+            // The saved lib.dll can't be moved back (as if locked) during the first try.
+            File.Move(Path.Combine(backup, "lib.dll"), Path.Combine(root, "held"));
+            Assert.Throws<UpdateFailure>(() => install.Rollback());
+            Assert.True(install.RecoveryFailed);
+            File.Move(Path.Combine(root, "held"), Path.Combine(backup, "lib.dll"));
+            install.Rollback();
+            Assert.Equal("old app", File.ReadAllText(Path.Combine(target, "Bot.exe")));
+            Assert.Equal("old lib", File.ReadAllText(Path.Combine(target, "lib.dll")));
+            Directory.Delete(root, true);
+        }
         /// <summary>Every folder and file under folder, with each file's text.</summary>
         private static string Listing(string folder) {
             return string.Join("\n", Directory.GetFileSystemEntries(folder, "*", SearchOption.AllDirectories).OrderBy(path => path)

@@ -402,14 +402,17 @@ namespace BotClient
                 finally { loginBusy = false; }
             case "logout":
                 local.Pause();
-                await api.Call("POST", "/v1/auth/logout", new JObject());
-                api.Token = "";
-                await Vault.Run(() => {
-                    Vault.Write("session.dat", null);
-                    Vault.Write("update-resume.dat", null);
-                    return true;
-                });
-                unreadCount = 0; UpdateTaskbarBadge();
+                // Signed out here even when the server can't be told; its failure is still reported.
+                try { await api.Call("POST", "/v1/auth/logout", new JObject()); }
+                finally {
+                    api.Token = "";
+                    await Vault.Run(() => {
+                        Vault.Write("session.dat", null);
+                        Vault.Write("update-resume.dat", null);
+                        return true;
+                    });
+                    unreadCount = 0; UpdateTaskbarBadge();
+                }
                 return new JObject();
             case "unread-count":
                 // Clamped to 0..999, so a negative or missing count shows no badge and large

@@ -72,18 +72,18 @@ namespace BotUpdate {
             Exception failure = null;
             for (int index = installed.Count - 1; index >= 0; index--) {
                 string destination = Release.In(target, installed[index]);
-                try { if (File.Exists(destination)) Retry(() => File.Delete(destination)); } catch (Exception exception) { failure = exception; }
+                try { if (File.Exists(destination)) Retry(() => File.Delete(destination)); installed.RemoveAt(index); } catch (Exception exception) { failure = exception; }
             }
             for (int index = original.Count - 1; index >= 0; index--) {
                 string name = original[index];
-                try { Retry(() => File.Move(Release.In(backup, name), Release.In(target, name))); } catch (Exception exception) { failure = exception; }
+                try { Retry(() => File.Move(Release.In(backup, name), Release.In(target, name))); original.RemoveAt(index); } catch (Exception exception) { failure = exception; }
             }
             if (failure != null) {
                 RecoveryFailed = true;
                 throw new UpdateFailure("Automatic recovery could not finish. Your previous files are in: " + backup);
             }
-            // The lists are cleared only after a full recovery, so a failed Rollback can be called
-            // again.
+            // Each undone step leaves its list at once, so a failed Rollback called again repeats
+            // only the steps that are left and never deletes a file it has already put back.
             installed.Clear(); original.Clear();
         }
     }

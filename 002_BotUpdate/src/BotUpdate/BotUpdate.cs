@@ -77,20 +77,20 @@ namespace BotUpdate
 			for (int i = installed.Count - 1; i >= 0; i--)
 			{
 				string destination = Release.In(target, installed[i]);
-				try { if (File.Exists(destination)) Retry(delegate { File.Delete(destination); }); }
+				try { if (File.Exists(destination)) Retry(delegate { File.Delete(destination); }); installed.RemoveAt(i); }
 				catch (Exception ex) { failure = ex; }
 			}
 			for (int i = original.Count - 1; i >= 0; i--)
 			{
 				string relative = original[i];
-				try { Retry(delegate { File.Move(Release.In(backup, relative), Release.In(target, relative)); }); }
+				try { Retry(delegate { File.Move(Release.In(backup, relative), Release.In(target, relative)); }); original.RemoveAt(i); }
 				catch (Exception ex) { failure = ex; }
 			}
 			// Keeps going after a failure so that as many files as possible are restored, then
 			// reports the backup folder so the user can recover by hand.
 			if (failure != null) { RecoveryFailed = true; throw new UpdateFailure("Automatic recovery could not finish. Your previous files are in: " + backup); }
-			// The lists are cleared only after a full rollback, so a failed rollback can be tried
-			// again.
+			// Each undone step leaves its list at once, so a failed rollback tried again repeats only
+			// the steps that are left and never deletes a file it has already put back.
 			installed.Clear(); original.Clear();
 		}
 	}

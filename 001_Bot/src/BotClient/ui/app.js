@@ -145,8 +145,8 @@ action('logout', async () => {
   try {
     await call('logout');
   } catch (error) {
-    // The server has forgotten the session already: signed out all the same.
-    if (error.status !== 401) throw error;
+    // Bot.exe signs out all the same; a server that has forgotten the session is no error.
+    if (error.status !== 401) { signedOut(''); throw error; }
   }
   signedOut('');
 });
