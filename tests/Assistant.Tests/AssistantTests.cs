@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using bot;
@@ -178,6 +182,28 @@ namespace Assistant.Tests
             Assert.StartsWith("Current time: " + DateTime.Now.ToString().Substring(0, 8), Say("!time"));
         }
 
+        [Fact]
+        public void TimeCommandTellsTheAfternoonUnderAnAmPmCulture()
+        {
+            var culture = CultureInfo.CurrentCulture;
+            string tz = Environment.GetEnvironmentVariable("TZ");
+            int offset = (48 - DateTime.UtcNow.Hour) % 24 - 10; // the UTC offset (-10 to +13) where it is now 2 PM
+            Environment.SetEnvironmentVariable("TZ", "Etc/GMT" + (-offset).ToString("+0;-0"));
+            TimeZoneInfo.ClearCachedData();
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                Open();
+                Assert.EndsWith("Afternoon\r\n", Say("!time"));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+                Environment.SetEnvironmentVariable("TZ", tz);
+                TimeZoneInfo.ClearCachedData();
+            }
+        }
+
         [Theory]
         [InlineData(1)]
         [InlineData(6)]
@@ -301,12 +327,30 @@ namespace Assistant.Tests
             Assert.Equal(new[] { caption }, Modal(Form2.CheckForUpdate));
         }
 
+        [Fact]
+        public void ImageSearchTellsAMatchAtTheCornerFromNoMatch()
+        {
+            var src = new Bitmap(4, 4);
+            for (int i = 0; i < 16; i++)
+                src.SetPixel(i % 4, i / 4, Color.FromArgb(10 + i * 10, 0, 0));
+            var contains = typeof(Main).Assembly.GetType("bot.BitmapExtension").GetMethod("Contains");
+            Func<Bitmap, object> find = part => contains.Invoke(null, new object[] { src, part });
+            Assert.Equal(new Point(1, 2), find(src.Clone(new Rectangle(1, 2, 2, 2), src.PixelFormat)));
+            Assert.Equal(new Point(0, 0), find(src.Clone(new Rectangle(0, 0, 2, 2), src.PixelFormat)));
+            Assert.NotEqual(new Point(0, 0), find(new Bitmap(2, 2)));
+            Assert.NotEqual(new Point(0, 0), find(new Bitmap(4, 4)));
+        }
+
         // The jobs below run bot.exe itself, under the test's X display, and press its buttons.
 
-        Process Bot()
+        /// <summary>Starts a copy of bot.exe; with a version, as a build of that version (its product version "1.0.0" or "1.0.0+commit" made so).</summary>
+        Process Bot(string version = null)
         {
             foreach (var f in new[] { "bot.exe", "libkernel32.so" }) // no bot.exe.config: the program runs without it
                 File.Copy(Path.Combine(Out, f), Path.Combine(dir, f), true);
+            var latin1 = Encoding.GetEncoding(28591);
+            if (version != null)
+                File.WriteAllBytes("bot.exe", latin1.GetBytes(Regex.Replace(latin1.GetString(File.ReadAllBytes("bot.exe")), @"1\.0\.0(?=[+\0])", version)));
             var start = new ProcessStartInfo("mono", "bot.exe") { UseShellExecute = false, WorkingDirectory = dir };
             start.EnvironmentVariables["LD_LIBRARY_PATH"] = dir; // as the README starts it
             var bot = Process.Start(start);
@@ -360,6 +404,17 @@ namespace Assistant.Tests
             X.Click(X.Wait("Cancel"));
             X.Click(X.Wait("Exit"));
             X.Gone("Bot");
+        }
+
+        [Fact]
+        public void UpdateCheckComparesVersionsByNumber()
+        {
+            Ini(ping: "localhost");
+            File.WriteAllText(Path.Combine(www, "version.txt"), "1.0.10\n");
+            File.Copy(Path.Combine(Out, "bot.exe"), Path.Combine(www, "bot.exe"));
+            Bot("1.0.9");
+            X.Wait("OK"); // "Updating Complete!" rather than "Up to date!"
+            Assert.True(File.Exists("botnew.exe"));
         }
     }
 }

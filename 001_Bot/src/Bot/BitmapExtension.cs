@@ -6,12 +6,15 @@ namespace bot
 {
     internal static class BitmapExtension
     {
+        // Returned when the image is not found; a match at the origin is Point(0,0).
+        public static readonly Point NotFound = new Point(-1, -1);
+
         public static Point Contains(Bitmap src, ref Bitmap bmp)
         {
             // Is one or both bitmaps null?
             if (src is null || bmp is null)
             {
-                return new Point();
+                return NotFound;
             }
 
             // Are the bitmaps the same size?
@@ -25,7 +28,7 @@ namespace bot
                 }
                 else
                 {
-                    return new Point();
+                    return NotFound;
                 }
             }
 
@@ -33,7 +36,7 @@ namespace bot
             // Avoids exceptions.
             else if (src.Width < bmp.Width || src.Height < bmp.Height)
             {
-                return new Point();
+                return NotFound;
             }
 
             // Standard procedure here, find the first pixel of the
@@ -53,7 +56,7 @@ namespace bot
             Marshal.Copy(toFindBmpData.Scan0, data, 0, size);
             bmp.UnlockBits(toFindBmpData);
             src.UnlockBits(srcBmpData);
-            var Location = new Point();
+            var Location = NotFound;
             int Width = bmp.Width;
             int Height = bmp.Height;
             int maxX = checked(src.Width - Width);
@@ -93,26 +96,26 @@ namespace bot
                                 B = src_data[offsetSrc];
                                 if (R != data[checked(x2Offset + 2)] || G != data[checked(x2Offset + 1)] || B != data[x2Offset])
                                 {
-                                    Location = new Point();
+                                    Location = NotFound;
                                     row = checked(y * srcstride);
                                     break;
                                 }
                             }
 
-                            if (Location.Equals(new Point()))
+                            if (Location.Equals(NotFound))
                             {
                                 break;
                             }
                         }
                     }
 
-                    if (!Location.Equals(new Point()))
+                    if (!Location.Equals(NotFound))
                     {
                         break;
                     }
                 }
 
-                if (!Location.Equals(new Point()))
+                if (!Location.Equals(NotFound))
                 {
                     break;
                 }

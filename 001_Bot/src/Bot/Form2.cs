@@ -3,7 +3,6 @@ using System.IO;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using Microsoft.VisualBasic.CompilerServices;
 
 namespace bot
 {
@@ -28,9 +27,10 @@ namespace bot
             bool result;
             try
             {
-                Ping ping = new Ping();
-                ping.Send(new INIManager(@"data\Settings.ini").GetPrivateString("Web", "ping", "google.com"));
-                result = true;
+                using (Ping ping = new Ping())
+                {
+                    result = ping.Send(new INIManager(@"data\Settings.ini").GetPrivateString("Web", "ping", "google.com")).Status == IPStatus.Success;
+                }
             }
             catch (Exception)
             {
@@ -49,7 +49,8 @@ namespace bot
                     {
                         INIManager web = new INIManager(@"data\Settings.ini");
                         string latest = client.DownloadString(web.GetPrivateString("Web", "version", "https://updates.example/polbot/version.txt"));
-                        int latestVersion = Operators.CompareString(latest, Application.ProductVersion, false);
+                        // Compared as numbers; the product version may end in "+<commit>".
+                        int latestVersion = new Version(latest.Trim()).CompareTo(new Version(Application.ProductVersion.Split('+')[0]));
                         if (latestVersion > 0)
                         {
                             client.DownloadFile(web.GetPrivateString("Web", "update", "https://updates.example/polbot/bot.exe"), Application.StartupPath + "\\botnew.exe");

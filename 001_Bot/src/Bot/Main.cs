@@ -132,13 +132,13 @@ namespace bot
                 case "!time":
                         ConsoleBox.Text += "Current time: " + DateTime.Now + " \r\n";
                         // Relies on the current culture printing AM or PM; under a 24-hour culture
-                        // none of these branches match and only the time is shown. Hour is 0 to
-                        // 23, so an exact hour of 6 in either half prints no period.
-                        if (DateTime.Now.ToString().Contains("PM") & DateTime.Now.Hour > 6)
+                        // none of these branches match and only the time is shown. The PM hour is
+                        // taken on the 12-hour clock (0 to 11), so 6 PM and 12 AM print no period.
+                        if (DateTime.Now.ToString().Contains("PM") & DateTime.Now.Hour % 12 > 6)
                         {
                             ConsoleBox.Text += "Evening\r\n";
                         }
-                        else if (DateTime.Now.ToString().Contains("PM") & DateTime.Now.Hour < 6)
+                        else if (DateTime.Now.ToString().Contains("PM") & DateTime.Now.Hour % 12 < 6)
                         {
                             ConsoleBox.Text += "Afternoon\r\n";
                         }
@@ -183,11 +183,8 @@ namespace bot
                             textcommand = textcommand.Remove(0, 8);
                         }
                     }
-                    // Spaces, plus signs and quotes are percent-encoded by hand; other reserved
-                    // characters pass through unchanged.
-                    textcommand = textcommand.Replace(" ", "%20");
-                    textcommand = textcommand.Replace("+", "%2B");
-                    textcommand = textcommand.Replace("\"", "%22");
+                    // Percent-encoded whole, so reserved characters such as & # % stay in the query.
+                    textcommand = Uri.EscapeDataString(textcommand);
                     // Only these two exact values open a browser; any other value makes the
                     // command do nothing.
                     if(searchtool == "www.google.ru")
@@ -280,7 +277,7 @@ namespace bot
                         String str2 = "";
                         // Relative path; a missing file throws and shows the incorrect-word
                         // message.
-                        StreamReader sr = new StreamReader("Translater.txt");
+                        using (StreamReader sr = new StreamReader("Translater.txt"))
                         do 
                         { 
                             str2 = sr.ReadLine();
