@@ -78,6 +78,8 @@ namespace ChannelBot.Tests
                 b.Talk("admin", "?trigger", "!settrigger ~", "!whoami", "~whoami");
                 b.Expect("CHAT My trigger is ! [ Alt + 033 ] ", "CHAT Trigger is set to ~ [ Alt + 126 ] ", "CHAT Your access is: 10");
                 Assert.Contains("Trigger=~", File.ReadAllLines(b.PathOf("config.txt")));
+                b.Talk("admin", "~settrigger ##", "?trigger", "##whoami");
+                b.Expect("CHAT Trigger is set to ## [ Alt + 035 ] ", "CHAT My trigger is ## [ Alt + 035 ] ", "CHAT Your access is: 10");
             }
         }
     }

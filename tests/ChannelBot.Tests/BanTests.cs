@@ -17,6 +17,17 @@ namespace ChannelBot.Tests
         }
 
         [Fact]
+        public void Ban_and_kick_by_name_spare_higher_access_typed_in_other_case()
+        {
+            using (var b = new BotRun("CaseBot", users: new[] { "mod 7", "helper 3" }).Login("admin", "mod", "helper"))
+            {
+                b.Talk("mod", "!ban ADMIN");
+                b.Talk("helper", "!kick Mod");
+                b.Expect("CHAT Cannot ban a user with equal or greater access", "CHAT Cannot kick a user with equal or greater access");
+            }
+        }
+
+        [Fact]
         public void Wildcard_ban_and_kick_match_whole_names_and_spare_operators_and_added_users()
         {
             using (var b = new BotRun("WildBot", users: new[] { "bobby 3" })

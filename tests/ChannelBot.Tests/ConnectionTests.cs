@@ -1,3 +1,4 @@
+using System.IO;
 using Xunit;
 
 namespace ChannelBot.Tests
@@ -20,6 +21,18 @@ namespace ChannelBot.Tests
                 b.WaitOut("INFO: Connection closed");
                 b.Type("bye");
                 b.WaitOut("Disconnected; press <enter> to exit.");
+            }
+        }
+
+        [Fact]
+        public void Config_values_keep_their_equals_signs()
+        {
+            using (var b = new BotRun("EqualsBot", new[] { "Password=pa=ss", "Channel=Op=Bots" }))
+            {
+                b.Conn = Server.Accept(b.Name);
+                b.Send("LOGINOK", "ENTER EqualsBot", "CHANNEL 0 The Void");
+                b.Expect("CHAT /join Op=Bots");
+                Assert.Contains("Password=pa=ss", File.ReadAllLines(b.PathOf("config.txt")));
             }
         }
     }

@@ -56,5 +56,19 @@ namespace ChannelBot.Tests
                 Assert.Contains("Automod=False", File.ReadAllLines(b.PathOf("config.txt")));
             }
         }
+
+        [Fact]
+        public void Automod_times_emotes_like_talk_and_from_the_last_channel_join()
+        {
+            using (var b = new BotRun("RejoinBot", new[] { "Automod=True" }).Login("admin", "old"))
+            {
+                b.Send("EMOTE admin None !whoami");
+                b.Expect("CHAT Your access is: 10");
+                b.Show("RejoinBot ChannelOperator", "admin");
+                b.Send("JOIN spam", "TALK spam None buy gold");
+                b.Talk("admin", "!whoami");
+                b.Expect("CHAT /ban spam Automod", "CHAT Your access is: 10");
+            }
+        }
     }
 }

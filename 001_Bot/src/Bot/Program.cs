@@ -152,7 +152,7 @@ namespace Bot
 
             if (message.ToLower().Equals("?trigger") && db.getaccess(username.ToLower()) > 0)
             {
-                char trigger = Convert.ToChar(set.Trigger);
+                char trigger = set.Trigger[0];
                 int atrigger = trigger;
                 // Alt codes below 100 are shown with a leading 0, so a trigger with code 33 is
                 // shown as Alt + 033.
@@ -192,9 +192,8 @@ namespace Bot
                     {
                         set.Trigger = array[1];
                         set.save();
-                        // Convert.ToChar on a string needs exactly one character, so a
-                        // multi-character trigger throws here, after it has already been saved.
-                        char trigger = Convert.ToChar(set.Trigger);
+                        // The Alt code shown is that of the trigger's first character.
+                        char trigger = set.Trigger[0];
                         int atrigger = trigger;
                         if (atrigger < 100)
                         {
@@ -361,9 +360,9 @@ namespace Bot
                             }
                             else
                             {
-                                // A single name is looked up exactly as typed, not lowercased,
-                                // unlike the other access lookups.
-                                int defender = db.getaccess(array[1]);
+                                // A single name is looked up lowercased, like the other access
+                                // lookups.
+                                int defender = db.getaccess(array[1].ToLower());
                                 if (attacker > defender)
                                 {
                                     string temp = array[1];
@@ -438,7 +437,7 @@ namespace Bot
                             }
                             else
                             {
-                                int defender = db.getaccess(array[1]);
+                                int defender = db.getaccess(array[1].ToLower());
                                 if (attacker > defender)
                                 {
                                     string temp = array[1];
@@ -523,7 +522,7 @@ namespace Bot
                 else
                 {
                     string cmd = message.ToLower();
-                    cmd = cmd.Remove(0, set.Trigger.Length);
+                    cmd = cmd.Remove(0, cmd.StartsWith("\\\\") ? 2 : set.Trigger.Length);
                     if (cmd == "reconnect" || cmd == "re")
                     {
 
@@ -636,7 +635,7 @@ namespace Bot
                     {
                         // This discards all pending lines, including queued bans. The confirmation
                         // is then the only queued item.
-                        bnetqueue.Clear();
+                        lock (bnetqueue) bnetqueue.Clear();
                         qtadd("Queue Cleared.");
                     }
                     if ((cmd == "automod" || cmd == "am") && db.getaccess(username.ToLower()) >= 7)
@@ -727,7 +726,9 @@ namespace Bot
         private static void QT_Finshed(object sender, EventArgs e)
         {
             // This loop runs exactly once. The early returns inside it leave the handler for that
-            // tick.
+            // tick. Ticks can overlap, so each takes the queue's lock, and a line is sent and
+            // removed by one tick only.
+            lock (bnetqueue)
             for (int i2 = 0; i2 != 1; i2++)
             {
                 if (bnetqueue.Count >= 1)
@@ -821,31 +822,34 @@ namespace Bot
         /// </summary>
         static void qtadd(string message)
         {
-            if (bnetqueue.Contains(message))
+            // Chat, console and timer threads share the queue, so it is used under its lock.
+            lock (bnetqueue)
             {
-                return;
-            }
-            Boolean addme = true;
-            // ArrayList.Contains compares whole elements, so this is only true when an entry is
-            // exactly "/ban". For a one-word message, temp[1] would not exist.
-            if (bnetqueue.Contains("/ban"))
-            {
-                string[] temp = message.Split(' ');
-                for (int i = 0; i != bnetqueue.Count; i++)
+                if (bnetqueue.Contains(message))
                 {
-                    string[] kadd = (bnetqueue[i].ToString().Split(' '));
-                    // This suppresses a second /ban for the same name (case-insensitive) while one
-                    // is still waiting, whatever its reason text.
-                    if (kadd[0] == "/ban" && kadd[1].ToLower() == temp[1].ToLower())
+                    return;
+                }
+                Boolean addme = true;
+                // Only a /ban line is checked against the queued ones, so temp[1] exists.
+                if (message.StartsWith("/ban "))
+                {
+                    string[] temp = message.Split(' ');
+                    for (int i = 0; i != bnetqueue.Count; i++)
                     {
-                        addme = false;
-                        break;
+                        string[] kadd = (bnetqueue[i].ToString().Split(' '));
+                        // This suppresses a second /ban for the same name (case-insensitive) while
+                        // one is still waiting, whatever its reason text.
+                        if (kadd[0] == "/ban" && kadd[1].ToLower() == temp[1].ToLower())
+                        {
+                            addme = false;
+                            break;
+                        }
                     }
                 }
-            }
-            if (addme == true)
-            {
-                bnetqueue.Add(message);
+                if (addme == true)
+                {
+                    bnetqueue.Add(message);
+                }
             }
         }
         static void client_clan_memberstatus(object sender, ClanMemberStatusEventArgs e)
@@ -883,8 +887,9 @@ namespace Bot
         static void client_JoinedChannel(object sender, ServerChatEventArgs e)
         {
             // Channel state is rebuilt on every join, because UserShown repopulates Users. uTime
-            // is not cleared here, so it can fall out of step with Users.
+            // is cleared with it, so the two lists stay in step.
             Users.Clear();
+            uTime.Clear();
             Bans.Clear();
             UOps.Clear();
             // On the first join after connect, the bot moves to the configured channel. Reconnect
@@ -1014,9 +1019,9 @@ namespace Bot
                             }
                             else
                             {
-                                // A single rule must be at least 3 characters, for example ">50".
-                                // A rule like ">5" is ignored by this length test.
-                                if (set.pingbans.Length > 2)
+                                // A single rule must be at least 2 characters, for example ">5",
+                                // as in a comma list.
+                                if (set.pingbans.Length > 1)
                                 {
                                     quantifyer = set.pingbans.Substring(0, 1);
                                     string what = set.pingbans.Remove(0, 1);
@@ -1145,11 +1150,11 @@ namespace Bot
                 if (Users.IndexOf(name.ToLower()) <= uTime.Count)
                 {
                     time1 = uTime[Users.IndexOf(name.ToLower())].ToString();
-                    // Dropping the last 6 digits of a tick count (100 ns units) gives units of 0.1
-                    // s. The 10000 threshold below then means about 1000 s.
-                    time1 = time1.Substring(0, time1.Length - 6);
+                    // Dropping the last 3 digits of a tick count (100 ns units) gives units of 0.1
+                    // ms. The 10000 threshold below then means 1 s, as for chat.
+                    time1 = time1.Substring(0, time1.Length - 3);
                     time2 = DateTime.Now.Ticks.ToString();
-                    time2 = time2.Substring(0, time2.Length - 6);
+                    time2 = time2.Substring(0, time2.Length - 3);
                     t1 = Convert.ToInt64(time1);
                     t2 = Convert.ToInt64(time2);
                 }
@@ -1194,9 +1199,9 @@ namespace Bot
                 if (Users.IndexOf(name.ToLower()) <= uTime.Count)
                 {
                     time1 = uTime[Users.IndexOf(name.ToLower())].ToString();
-                    // Here only 3 digits are dropped, giving units of 0.1 ms. The 10000 threshold
-                    // means 1 s, so chatting within 1 s of joining triggers Automod. This differs
-                    // from the emote handler's scale.
+                    // Here too 3 digits are dropped, giving units of 0.1 ms. The 10000 threshold
+                    // means 1 s, so chatting within 1 s of joining triggers Automod, on the same
+                    // scale as the emote handler.
                     time1 = time1.Substring(0, time1.Length - 3);
                     time2 = DateTime.Now.Ticks.ToString();
                     time2 = time2.Substring(0, time2.Length - 3);

@@ -180,9 +180,11 @@ namespace Bot
             {
                 buffer = sr.ReadLine();
                 string pinno = buffer;
-                if (buffer.Contains("="))
+                // An empty file gives null at once, which is skipped.
+                if (buffer != null && buffer.Contains("="))
                 {
-                    string[] bob = buffer.Split('=');
+                    // Only the first '=' splits, so a value keeps any '=' of its own.
+                    string[] bob = buffer.Split(new char[] { '=' }, 2);
                     // Keys are lowercased so matching ignores case, while values keep the case
                     // they were written with.
                     bob[0] = bob[0].ToLower();
@@ -220,8 +222,8 @@ namespace Bot
                     if (bob[0] == "automod")
                         automod = Convert.ToBoolean(bob[1]);
 
-                    // "Pingbans=" is 9 characters, so this keeps everything after the key,
-                    // including any further '=' that Split would have cut off.
+                    // "Pingbans=" is 9 characters, so this keeps everything after the key, as
+                    // bob[1] does.
                     if (bob[0] == "pingbans")
                         pingbans = pinno.Remove(0, 9);
 
@@ -265,7 +267,7 @@ namespace Bot
                         {
 
                             ImageFile = rootPath.Insert(rootPath.Length, "\\Hashes\\W2BN\\W2BN.bin");
-                            GameExe = rootPath.Insert(rootPath.Length, "\\Hashes\\W2BN\\Warcraft II BNE.exe.exe");
+                            GameExe = rootPath.Insert(rootPath.Length, "\\Hashes\\W2BN\\Warcraft II BNE.exe");
                             GameFile2 = rootPath.Insert(rootPath.Length, "\\Hashes\\W2BN\\Storm.dll");
                             GameFile3 = rootPath.Insert(rootPath.Length, "\\Hashes\\W2BN\\Battle.snp");
                             VersionByte = 209;
