@@ -3,6 +3,7 @@ using System.IO;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
+using Microsoft.VisualBasic.CompilerServices;
 
 namespace bot
 {
