@@ -1,4 +1,4 @@
-// Checks the client's page (001_Bot/src/BotClient/ui) in Chromium against the running client.
+// Checks the client's page (Bot/src/BotClient/ui) in Chromium against the running client.
 // It starts the server stand-in, an update site and Bot.exe (built with the WebView2 stand-in, so
 // run this under xvfb-run) and relays the page's chrome.webview to Bot.exe's standard input and
 // output, one JSON line per message: every action goes to Bot.exe and every reply comes from it.
@@ -8,7 +8,7 @@ const { spawn, execFileSync } = require('child_process');
 const assert = require('assert');
 const fs = require('fs'), os = require('os'), path = require('path'), https = require('https'), net = require('net');
 const root = path.resolve(__dirname, '../..');
-const ui = path.join(root, '001_Bot/src/BotClient/ui');
+const ui = path.join(root, 'Bot/src/BotClient/ui');
 const home = fs.mkdtempSync(path.join(os.tmpdir(), 'bot-page-'));
 const site = fs.mkdtempSync(path.join(os.tmpdir(), 'bot-site-'));
 const children = [];
@@ -88,7 +88,7 @@ const asked = new Map(), expected = [], resources = new Map();
 
 function startBot() {
   let navigated = false;
-  const child = bot = run('mono', [path.join(root, '001_Bot/src/BotClient/bin/Debug/net48/Bot.exe')], {
+  const child = bot = run('mono', [path.join(root, 'Bot/src/BotClient/bin/Debug/net48/Bot.exe')], {
     HOME: home, XDG_DATA_HOME: path.join(home, 'data'), MONO_IOMAP: 'all',
     ONYX_ENDPOINT: `https://127.0.0.1:${relay.address().port}`, ONYX_CERTIFICATE_SHA256: certificate,
     ONYX_UPDATE_SITE: updateSite,
