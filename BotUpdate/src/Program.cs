@@ -56,8 +56,7 @@ static class Program
 			// Removes an old marker so that only a marker written by the process started here can
 			// count.
 			if (File.Exists(handoff)) File.Delete(handoff);
-			var info = new ProcessStartInfo { FileName = exe, Arguments = "--update-ready \"" + handoff + "\"", WorkingDirectory = target, UseShellExecute = false };
-			started = Process.Start(info);
+			started = Process.Start(new ProcessStartInfo { FileName = exe, Arguments = "--update-ready \"" + handoff + "\"", WorkingDirectory = target, UseShellExecute = false });
 			bool ready = false; Stopwatch stopwatch = Stopwatch.StartNew();
 			while (stopwatch.ElapsedMilliseconds < 60000 && !started.HasExited)
 			{
