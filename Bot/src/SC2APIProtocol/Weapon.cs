@@ -212,33 +212,33 @@ namespace SC2APIProtocol
 		[DebuggerNonUserCode]
 		public override int GetHashCode()
 		{
-			int num = 1;
+			int hash = 1;
 			if (Type != 0)
 			{
-				num ^= Type.GetHashCode();
+				hash ^= Type.GetHashCode();
 			}
 			if (Damage != 0f)
 			{
-				num ^= ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(Damage);
+				hash ^= ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(Damage);
 			}
-			num ^= damageBonus_.GetHashCode();
+			hash ^= damageBonus_.GetHashCode();
 			if (Attacks != 0)
 			{
-				num ^= Attacks.GetHashCode();
+				hash ^= Attacks.GetHashCode();
 			}
 			if (Range != 0f)
 			{
-				num ^= ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(Range);
+				hash ^= ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(Range);
 			}
 			if (Speed != 0f)
 			{
-				num ^= ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(Speed);
+				hash ^= ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(Speed);
 			}
 			if (_unknownFields != null)
 			{
-				num ^= _unknownFields.GetHashCode();
+				hash ^= _unknownFields.GetHashCode();
 			}
-			return num;
+			return hash;
 		}
 
 		[DebuggerNonUserCode]
@@ -289,34 +289,34 @@ namespace SC2APIProtocol
 		[DebuggerNonUserCode]
 		public int CalculateSize()
 		{
-			int num = 0;
+			int size = 0;
 			if (Type != 0)
 			{
-				num += 1 + CodedOutputStream.ComputeEnumSize((int)Type);
+				size += 1 + CodedOutputStream.ComputeEnumSize((int)Type);
 			}
 			if (Damage != 0f)
 			{
 				// Each float field takes 5 bytes: one tag byte plus four value bytes.
-				num += 5;
+				size += 5;
 			}
-			num += damageBonus_.CalculateSize(_repeated_damageBonus_codec);
+			size += damageBonus_.CalculateSize(_repeated_damageBonus_codec);
 			if (Attacks != 0)
 			{
-				num += 1 + CodedOutputStream.ComputeUInt32Size(Attacks);
+				size += 1 + CodedOutputStream.ComputeUInt32Size(Attacks);
 			}
 			if (Range != 0f)
 			{
-				num += 5;
+				size += 5;
 			}
 			if (Speed != 0f)
 			{
-				num += 5;
+				size += 5;
 			}
 			if (_unknownFields != null)
 			{
-				num += _unknownFields.CalculateSize();
+				size += _unknownFields.CalculateSize();
 			}
-			return num;
+			return size;
 		}
 
 		[DebuggerNonUserCode]
@@ -354,11 +354,11 @@ namespace SC2APIProtocol
 		[DebuggerNonUserCode]
 		public void MergeFrom(CodedInputStream input)
 		{
-			uint num;
+			uint tag;
 			// ReadTag returns 0 at the end of input, which ends the loop.
-			while ((num = input.ReadTag()) != 0)
+			while ((tag = input.ReadTag()) != 0)
 			{
-				switch (num)
+				switch (tag)
 				{
 				default:
 					// Unrecognised fields are kept so that WriteTo re-emits them.
