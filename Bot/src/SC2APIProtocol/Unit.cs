@@ -7,7 +7,7 @@ namespace SC2APIProtocol {
     /// (zero, false or an enum's Unset) is never written, so on the wire "absent" and "zero" cannot
     /// be told apart.
     /// </summary>
-    public sealed class @Unit : Google.Protobuf.IMessage<global::SC2APIProtocol.Unit> {
+    public sealed class Unit : Google.Protobuf.IMessage<global::SC2APIProtocol.Unit> {
         /// <summary>
         /// Raw bytes of fields this type does not recognise. Stays null until one is read.
         /// </summary>
