@@ -110,7 +110,7 @@ public sealed class BotPlugin : IPlugin
         string W(string key) => BotStrings.For(lang, key);
         // {0} ist der Platzhalter für den Namen.
         var greeting = cfg.Greeting.Length > 0 ? cfg.Greeting
-            : cfg.Name == "Assistent" ? W("bot.w.greetingPlain")
+            : cfg.Name == BotConfig.DefaultName ? W("bot.w.greetingPlain")
             : string.Format(CultureInfo.InvariantCulture, W("bot.w.greeting"), cfg.Name);
 
         // "who" is "m" plus the member id, or "g" for guests. The default name is replaced by the
@@ -121,7 +121,7 @@ public sealed class BotPlugin : IPlugin
             ["on"] = ctx.Site.AiEnabled,
             ["who"] = ctx.Member is { } m ? "m" + m.Id.ToString(CultureInfo.InvariantCulture) : "g",
             ["bubble"] = cfg.Bubble,
-            ["name"] = cfg.Name == "Assistent" && lang != "de" ? W("bot.w.defaultName") : cfg.Name,
+            ["name"] = cfg.Name == BotConfig.DefaultName && lang != "de" ? W("bot.w.defaultName") : cfg.Name,
             ["avatar"] = cfg.Avatar,
             // Ohne eingetragene Farbe gilt die Akzentfarbe der Seite – das Script setzt sie als Eigenschaft.
             ["color"] = cfg.UseAccent ? "" : cfg.Color,
