@@ -34,8 +34,8 @@ internal static class BotAdmin
     {
         BotConfig cfg = BotConfig.From(ctx.Settings);
         BotStore store = new(ctx.Data);
-        var today = await store.ReadAsync(BotStore.Today, "site", ct);
-        long month = (await store.ReadAsync(BotStore.Month, "site", ct)).Tokens;
+        var today = await store.ReadAsync(BotStore.Today, BotStore.SiteKey, ct);
+        long month = (await store.ReadAsync(BotStore.Month, BotStore.SiteKey, ct)).Tokens;
         string of = cfg.PerMonthTokens > 0 ? ctx.T("bot.ov.ofLimit", N(ctx, cfg.PerMonthTokens)) : ctx.T("bot.ov.noLimit");
         // With a limit of 100000, a month of 80000 is Warning and 100000 is Danger. A limit of
         // zero or less always gives Neutral.

@@ -77,7 +77,7 @@ internal static class BotAsk
         // Token-Obergrenze der gesamten Website. Freundliche Meldung statt einer Fehlerseite.
         var (dayCount, dayTokens) = await store.ReadAsync(BotStore.Today, visitor, ct);
         // Only the token total of the monthly "site" counter is needed here.
-        var (_, siteMonth) = await store.ReadAsync(BotStore.Month, "site", ct);
+        var (_, siteMonth) = await store.ReadAsync(BotStore.Month, BotStore.SiteKey, ct);
         var limitText = cfg.LimitText.Length > 0 ? cfg.LimitText : BotStrings.For(lang, "bot.w.limit");
         // A limit of zero or less disables that check.
         if ((cfg.PerVisitorDay > 0 && dayCount >= cfg.PerVisitorDay)
@@ -87,8 +87,8 @@ internal static class BotAsk
 
         // Frage zählen, danach das Tageslimit des Besuchers nochmals prüfen
         await store.AddAsync(BotStore.Today, visitor, 1, 0, ct);
-        await store.AddAsync(BotStore.Today, "site", 1, 0, ct);
-        await store.AddAsync(BotStore.Month, "site", 1, 0, ct);
+        await store.AddAsync(BotStore.Today, BotStore.SiteKey, 1, 0, ct);
+        await store.AddAsync(BotStore.Month, BotStore.SiteKey, 1, 0, ct);
         // The count is read again after this request's own increment, so a request that raced past
         // the first check is caught. With PerVisitorDay 10 and a previous count of 9, the new
         // count is 10 and passes because the test is "greater than". The refused question stays
@@ -140,8 +140,8 @@ internal static class BotAsk
         // Tokens are booked after the call, so the limits above compare only totals from earlier
         // requests.
         await store.AddAsync(BotStore.Today, visitor, 0, used, ct);
-        await store.AddAsync(BotStore.Today, "site", 0, used, ct);
-        await store.AddAsync(BotStore.Month, "site", 0, used, ct);
+        await store.AddAsync(BotStore.Today, BotStore.SiteKey, 0, used, ct);
+        await store.AddAsync(BotStore.Month, BotStore.SiteKey, 0, used, ct);
 
         var reply = Clean(answer.Text);
         // Empty answers after Clean are treated like failed calls and logged.

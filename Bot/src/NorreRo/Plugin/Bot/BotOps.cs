@@ -84,15 +84,15 @@ internal static class BotOps
     {
         var cfg = BotConfig.From(ctx.Settings);
         var store = new BotStore(ctx.Data);
-        var (todayAsked, todayTokens) = await store.ReadAsync(BotStore.Today, "site", ct);
-        var (monthAsked, monthTokens) = await store.ReadAsync(BotStore.Month, "site", ct);
+        var (todayAsked, todayTokens) = await store.ReadAsync(BotStore.Today, BotStore.SiteKey, ct);
+        var (monthAsked, monthTokens) = await store.ReadAsync(BotStore.Month, BotStore.SiteKey, ct);
         // Defaults to 14 and is clamped to 1..400; it limits only the daily series, while the
         // monthly series is fixed at 13.
         var days = Int(args as JsonObject, "days", 14, 400);
         // Daily and monthly rows share this table and are told apart only by the length of their
         // "day" text; at most the 1000 newest rows are read.
         var rows = await ctx.Data.Table("usage").QueryAsync(
-            DataQuery.Everything.Eq("key", "site").OrderBy("day", descending: true).Page(0, 1000), ct);
+            DataQuery.Everything.Eq("key", BotStore.SiteKey).OrderBy("day", descending: true).Page(0, 1000), ct);
         // Rows arrive newest first, so with days=14 this takes the latest 14 rows whose "day" has
         // 10 characters. Depth 7 takes the latest 13 rows whose "day" has 7 characters.
         JsonArray Series(int depth, string name)
