@@ -131,7 +131,6 @@ internal sealed record BotConfig
         // An empty value means unset and gives the default. Any other value is on only for exactly
         // "true", "1" or "on", so "True" or "yes" read as off even where the default is on.
         bool On(string v, bool def) => v.Length == 0 ? def : v is "true" or "1" or "on";
-        var pos = s.Get("position") == "left" ? "left" : "right";
 
         // Trimmed before the pattern check, and only a six-digit hex colour passes: "#2563EB" is
         // kept as written, while "#abc" or "blue" fall back to the default colour.
@@ -149,7 +148,7 @@ internal sealed record BotConfig
             Avatar = SafeImage(s.Get("avatar")),
             UseAccent = On(s.Get("useAccent"), true),
             Color = Regex.IsMatch(color, "^#[0-9a-fA-F]{6}$") ? color : "#2563eb",
-            Position = pos,
+            Position = s.Get("position") == "left" ? "left" : "right",
             Bubble = On(s.Get("bubble"), true),
             Placeholder = s.Get("placeholder").Trim(),
             Instruction = s.Get("instruction").Trim(),
