@@ -142,13 +142,13 @@ internal static class BotOps
         var search = Str(o, "search");
         // Die rohen Zeilen werden zu Gesprächen zusammengelegt und erst danach gefiltert und begrenzt,
         // damit die Suche auch Gespräche jenseits des Limits findet.
-        var grouped = await ctx.Data.Table("chats").QueryAsync(
+        var turns = await ctx.Data.Table("chats").QueryAsync(
             DataQuery.Everything.OrderBy("created", descending: true).Page(0, 3000), ct);
         // Only the 3000 newest rows take part. Per session, When is the latest creation time, with
         // missing timestamps counting as DateTime.MinValue. First is the earliest row, Turns is
         // the row count, and Member is the highest member_id, so one signed-in turn marks the
         // conversation. The search matches any turn's question or answer case-insensitively.
-        var all = grouped.GroupBy(r => r.Text("session")).Select(g => (
+        var all = turns.GroupBy(r => r.Text("session")).Select(g => (
                 Session: g.Key,
                 When: g.Max(r => r.Timestamp("created") ?? DateTime.MinValue),
                 First: g.OrderBy(r => r.Timestamp("created")).First(),
