@@ -39,14 +39,14 @@ internal static class BotAdmin
         string of = cfg.PerMonthTokens > 0 ? ctx.T("bot.ov.ofLimit", N(ctx, cfg.PerMonthTokens)) : ctx.T("bot.ov.noLimit");
         // With a limit of 100000, a month of 80000 is Warning and 100000 is Danger. A limit of
         // zero or less always gives Neutral.
-        UiTone mt = cfg.PerMonthTokens > 0 && month >= cfg.PerMonthTokens ? UiTone.Danger
+        UiTone monthTone = cfg.PerMonthTokens > 0 && month >= cfg.PerMonthTokens ? UiTone.Danger
                   : cfg.PerMonthTokens > 0 && month >= cfg.PerMonthTokens * 0.8 ? UiTone.Warning : UiTone.Neutral;
         return PluginResult.Page(Ui.Stack(
             Ui.PageHead(null, ctx.T("bot.ov.title"), Ui.Button(ctx.T("bot.ov.try"), "/", UiButtonKind.Secondary, "ti-external-link", true) with { NewTab = true }),
             ctx.Site.AiEnabled ? null : Ui.Alert(ctx.T("bot.ov.aiOff"), UiTone.Warning),
             Ui.Stats(Ui.Stat(ctx.T("bot.ov.today"), N(ctx, today.Messages)),
                      Ui.Stat(ctx.T("bot.ov.tokensToday"), N(ctx, today.Tokens)),
-                     Ui.Stat(ctx.T("bot.ov.month"), N(ctx, month), of, mt)),
+                     Ui.Stat(ctx.T("bot.ov.month"), N(ctx, month), of, monthTone)),
             Ui.Card(ctx.T("bot.ov.status"),
                 Ui.KeyValue((ctx.T("bot.ov.kAi"), ctx.T(ctx.Site.AiEnabled ? "bot.ov.aiOn" : "bot.ov.aiNone")),
                     (ctx.T("bot.ov.kMember"), ctx.T(cfg.MemberData ? "bot.ov.memberOn" : "bot.ov.memberOff")),
