@@ -36,7 +36,7 @@ namespace Bot
 			: base(botName, botTeam, botIndex)
 		{
 			// Y positions are multiplied by div to mirror the field by team. Team 0 gets -1, so
-			// testPos is (0, -5120, 0); any other team gets 1.
+			// ownGoalPos is (0, -5120, 0); any other team gets 1.
 			div = Team == 0 ? -1 : 1;
 		}
 
@@ -106,10 +106,10 @@ namespace Bot
 			// zero for a stopped car.
 			var chaseTime = Util.NearestPlayer(cars, ballPos, Index, 0, 460).Item2;
 
-			Vector3 testPos = new Vector3(0, 5120 * div, 0);
+			Vector3 ownGoalPos = new Vector3(0, 5120 * div, 0);
 			Vector3 posLpost = new Vector3(900 * -div, 5120 * div, 0);
 			Vector3 posRpost = new Vector3(900 * div, 5120 * div, 0);
-			Vector3 ownGoalPos = new Vector3(0, 5120 * -div, 0);
+			Vector3 opponentGoalPos = new Vector3(0, 5120 * -div, 0);
 			Vector3 posRgoal = new Vector3(900 * div, 5120 * -div, 0);
 			Vector3 posLgoal = new Vector3(900 * -div, 5120 * -div, 0);
 
@@ -126,13 +126,13 @@ namespace Bot
 				furthestPost = posRpost;
 			var botDistClosePost = (closestPost - botCar.pos).Length();
 			var ballDist = (ballPos - botCar.pos).Length();
-			var testDist3 = (testPos - botCar.pos).Length();
+			var ownGoalDist = (ownGoalPos - botCar.pos).Length();
 
 			BallPred ballprediction = new BallPred(GetBallPrediction());
 
 			// Item1 is the first sampled time the car can reach the ball spot at its current
 			// speed, or 5 if none is found.
-			var intersecters = Util.IntersectTime(ballprediction, gameTime, ownGoalPos, botCar.pos, botCar.speed, ballPos, true);
+			var intersecters = Util.IntersectTime(ballprediction, gameTime, opponentGoalPos, botCar.pos, botCar.speed, ballPos, true);
 
 			var intersecter = intersecters.Item1;
 
@@ -216,7 +216,7 @@ namespace Bot
 			{
 				if (!botCar.isGrounded)
 				{
-					controls.Yaw = Util.Steer(testPos, botCar.pos, botCar.ori);
+					controls.Yaw = Util.Steer(ownGoalPos, botCar.pos, botCar.ori);
 				}
 				// Outside the goal width (|X| > 900), the target is shifted 100 along Y.
 				float post = Math.Abs(botCar.pos.X) > 900 ? 100 : 0;
@@ -305,14 +305,14 @@ namespace Bot
 				Vector3 hVel = hit != null ? hit.vel : ballVel;
 				Vector3 target = hit != null ? hit.pos : ballPos;
 				bool chase = chaseTime <= 1.5;
-				if (((target - ownGoalPos).Length()) > 0)
+				if (((target - opponentGoalPos).Length()) > 0)
 				{
-					// Push the target one ball radius (92.75) farther from own goal, so contact is
-					// on the goal side of the ball.
-					target += ((target - ownGoalPos) / (target - ownGoalPos).Length()) * 92.75f;
+					// Push the target one ball radius (92.75) farther from the opponent goal, so contact
+					// is on the goal side of the ball.
+					target += ((target - opponentGoalPos) / (target - opponentGoalPos).Length()) * 92.75f;
 				}
 				target = Util.MoveTargetForWalls(botCar.pos, target);
-				if (Util.VelFromSurface(hPos, hVel) >= 0 || Util.JumpReady((hPos - Util.DistanceFromSurface(hPos)).Length(), chase) > 0 || target.Y * Util.Sign(ownGoalPos.Y) <= -5120)
+				if (Util.VelFromSurface(hPos, hVel) >= 0 || Util.JumpReady((hPos - Util.DistanceFromSurface(hPos)).Length(), chase) > 0 || target.Y * Util.Sign(opponentGoalPos.Y) <= -5120)
 				{
 					controls.Throttle = 1;
 				}
