@@ -28,16 +28,16 @@ namespace Bot
 		List<Boost> activePads;
 		List<Car> cars;
 		int state = 0;
-		int div;
+		int side;
 		float _lastTime = 0;
 		float deltaTime = 0;
 
 		public Bot(string botName, int botTeam, int botIndex)
 			: base(botName, botTeam, botIndex)
 		{
-			// Y positions are multiplied by div to mirror the field by team. Team 0 gets -1, so
+			// Y positions are multiplied by side to mirror the field by team. Team 0 gets -1, so
 			// ownGoalPos is (0, -5120, 0); any other team gets 1.
-			div = Team == 0 ? -1 : 1;
+			side = Team == 0 ? -1 : 1;
 		}
 
 		Vector3 closestPost = new Vector3(0, 0, 0);
@@ -106,12 +106,12 @@ namespace Bot
 			// zero for a stopped car.
 			var chaseTime = Util.NearestPlayer(cars, ballPos, Index, 0, 460).Item2;
 
-			Vector3 ownGoalPos = new Vector3(0, 5120 * div, 0);
-			Vector3 posLpost = new Vector3(900 * -div, 5120 * div, 0);
-			Vector3 posRpost = new Vector3(900 * div, 5120 * div, 0);
-			Vector3 opponentGoalPos = new Vector3(0, 5120 * -div, 0);
-			Vector3 posRgoal = new Vector3(900 * div, 5120 * -div, 0);
-			Vector3 posLgoal = new Vector3(900 * -div, 5120 * -div, 0);
+			Vector3 ownGoalPos = new Vector3(0, 5120 * side, 0);
+			Vector3 posLpost = new Vector3(900 * -side, 5120 * side, 0);
+			Vector3 posRpost = new Vector3(900 * side, 5120 * side, 0);
+			Vector3 opponentGoalPos = new Vector3(0, 5120 * -side, 0);
+			Vector3 posRgoal = new Vector3(900 * side, 5120 * -side, 0);
+			Vector3 posLgoal = new Vector3(900 * -side, 5120 * -side, 0);
 
 			var testDist = (posLpost - botCar.pos).Length();
 			var testDist2 = (posRpost - botCar.pos).Length();
@@ -170,7 +170,7 @@ namespace Bot
 				{
 					if (botCar.speed < 1500)
 					{
-						activeSequence = Sequences.Speedflip((int)Util.Sign(botCar.pos.X * div));
+						activeSequence = Sequences.Speedflip((int)Util.Sign(botCar.pos.X * side));
 						return activeSequence.Tick(gameTime);
 					}
 					else
@@ -181,7 +181,7 @@ namespace Bot
 				controls.Throttle = 1;
 				controls.Boost = true;
 				if (Math.Abs(botCar.pos.Y) > 2850 && Math.Abs(botCar.pos.X) > 25) {
-					controls.Steer = -Util.Sign(botCar.pos.X * div) / 4.15f;
+					controls.Steer = -Util.Sign(botCar.pos.X * side) / 4.15f;
 				}
 				// Within 650 of the ball, the quick jump flip ends the kickoff approach.
 				if (ballDist < 650)
@@ -193,7 +193,7 @@ namespace Bot
 			}
 
 			// Only the first opponent is compared; with none, the ball never passes one.
-			if (opponents.Count > 0 && ballPos.Y * div < opponents[0].pos.Y * div)
+			if (opponents.Count > 0 && ballPos.Y * side < opponents[0].pos.Y * side)
 			{
 				sj = true;
 				state = 2;
@@ -204,8 +204,8 @@ namespace Bot
 				state = 0;
 			}
 			// Attack when the ball is less than 2000 behind the bot along the team's Y. Example:
-			// div 1, bot Y 0, ball Y -1500 gives 500 > 0, so attack.
-			if (ballPos.Y * div + 2000 > botCar.pos.Y * div)
+			// side 1, bot Y 0, ball Y -1500 gives 500 > 0, so attack.
+			if (ballPos.Y * side + 2000 > botCar.pos.Y * side)
 			{
 				state = 2;
 			}
@@ -221,7 +221,7 @@ namespace Bot
 				// Outside the goal width (|X| > 900), the target is shifted 100 along Y.
 				float post = Math.Abs(botCar.pos.X) > 900 ? 100 : 0;
 				// The retreat target sits 50 units from the post toward X = 0.
-				Vector3 targetRetreat = closestPost - new Vector3(50 * Util.Sign(closestPost.X), post * div, 0);
+				Vector3 targetRetreat = closestPost - new Vector3(50 * Util.Sign(closestPost.X), post * side, 0);
 				var retreatDist = (targetRetreat - botCar.pos).Length();
 				// Under 80 boost, heads for the back pad while it is active, else for the post.
 				if (botCar.boost < 80)
