@@ -47,7 +47,7 @@ namespace Bot
 		/// Set when the ball passes opponents[0] and forces attack. When that stops holding, it is
 		/// cleared and the state is reset to 0.
 		/// </summary>
-		bool sj = false;
+		bool ballPastOpponent = false;
 
 		public override Controller GetOutput(GameTickPacket gameTickPacket)
 		{
@@ -113,14 +113,14 @@ namespace Bot
 			Vector3 posRgoal = new Vector3(900 * side, 5120 * -side, 0);
 			Vector3 posLgoal = new Vector3(900 * -side, 5120 * -side, 0);
 
-			var testDist = (posLpost - botCar.pos).Length();
-			var testDist2 = (posRpost - botCar.pos).Length();
+			var leftPostDist = (posLpost - botCar.pos).Length();
+			var rightPostDist = (posRpost - botCar.pos).Length();
 			// When the distances are equal, closestPost and furthestPost both become posRpost.
-			if (testDist < testDist2)
+			if (leftPostDist < rightPostDist)
 				closestPost = posLpost;
 			else
 				closestPost = posRpost;
-			if (testDist > testDist2)
+			if (leftPostDist > rightPostDist)
 				furthestPost = posLpost;
 			else
 				furthestPost = posRpost;
@@ -152,10 +152,10 @@ namespace Bot
 
 			// Debug output: time to reach 2250 and the speed actually reachable with the current
 			// boost.
-			var test = Util.TimeToReachSpeed(botCar.speed, 2250, true, botCar.boost);
+			var timeToSpeed = Util.TimeToReachSpeed(botCar.speed, 2250, true, botCar.boost);
 
-			Renderer.DrawString2D(test.Item1.ToString(), Color.White, new Vector2(10, 450), 1, 1);
-			Renderer.DrawString2D(test.Item2.ToString(), Color.White, new Vector2(10, 500), 1, 1);
+			Renderer.DrawString2D(timeToSpeed.Item1.ToString(), Color.White, new Vector2(10, 450), 1, 1);
+			Renderer.DrawString2D(timeToSpeed.Item2.ToString(), Color.White, new Vector2(10, 500), 1, 1);
 
 			if (packet.GameInfo.IsKickoffPause)
 			{
@@ -195,12 +195,12 @@ namespace Bot
 			// Only the first opponent is compared; with none, the ball never passes one.
 			if (opponents.Count > 0 && ballPos.Y * side < opponents[0].pos.Y * side)
 			{
-				sj = true;
+				ballPastOpponent = true;
 				state = 2;
 			}
-			else if (sj)
+			else if (ballPastOpponent)
 			{
-				sj = false;
+				ballPastOpponent = false;
 				state = 0;
 			}
 			// Attack when the ball is less than 2000 behind the bot along the team's Y. Example:
@@ -288,8 +288,8 @@ namespace Bot
 			{
 				// Hold position while the ball 1.5 s ahead is over 4000 away. Otherwise fall
 				// through to attack this same tick.
-				var ballPos2 = ballprediction.PredictBall(gameTime + 1.5f);
-				if ((ballPos2.pos - botCar.pos).Length() > 4000)
+				var ballAhead = ballprediction.PredictBall(gameTime + 1.5f);
+				if ((ballAhead.pos - botCar.pos).Length() > 4000)
 				{
 					controls.Throttle = Util.Brake(botCar.vel, botCar.ori);
 					return controls;
