@@ -40,8 +40,8 @@ namespace Bot
 		{
 			// Chord between the unit vectors: angle = 2·asin(chord/2). Opposite vectors give chord
 			// 2, so π.
-			var cube = p1 * Util.SafeDiv(p1.Length()) - p2 * Util.SafeDiv(p2.Length());
-			var diff = cube.Length();
+			var unitDiff = p1 * Util.SafeDiv(p1.Length()) - p2 * Util.SafeDiv(p2.Length());
+			var diff = unitDiff.Length();
 			return 2 * (float)Math.Asin(diff / 2);
 		}
 
@@ -58,10 +58,10 @@ namespace Bot
 
 		public static Vector3 Normalize(Vector3 vec)
 		{
-			var cube = vec.Length();
-			if (cube != 0)
+			var length = vec.Length();
+			if (length != 0)
 			{
-				return new Vector3(vec.X / cube, vec.Y / cube, vec.Z / cube);
+				return new Vector3(vec.X / length, vec.Y / length, vec.Z / length);
 			}
 			return new Vector3(0, 0, 0);
 		}
@@ -223,31 +223,31 @@ namespace Bot
 			return (minTime, bestTime);
 		}
 
-		public static Vector3 MoveTargetForWalls(Vector3 pos1, Vector3 pos2)
+		public static Vector3 MoveTargetForWalls(Vector3 carPos, Vector3 target)
 		{
-			var dist1 = DistanceFromSurface(pos1);
-			var dist2 = DistanceFromSurface(pos2);
-			Vector3 newPos2 = new Vector3(pos2.X, pos2.Y, pos2.Z);
-			if (dist1.Z == 0 && dist2.Z > 0)
+			var carSurface = DistanceFromSurface(carPos);
+			var targetSurface = DistanceFromSurface(target);
+			Vector3 newTarget = new Vector3(target.X, target.Y, target.Z);
+			if (carSurface.Z == 0 && targetSurface.Z > 0)
 			{
 				// Car on the floor, target off it: extend the target past its wall by its height.
 				// (4000, 0, 500) becomes (4500, 0, 500).
-				newPos2 = newPos2 + (dist2 - pos2) * SafeDiv((dist2 - pos2).Length()) * dist2.Z;
+				newTarget = newTarget + (targetSurface - target) * SafeDiv((targetSurface - target).Length()) * targetSurface.Z;
 			}
-			else if (dist1.Z > 0 && dist2.Z == 0 && pos1.Z >= 30)
+			else if (carSurface.Z > 0 && targetSurface.Z == 0 && carPos.Z >= 30)
 			{
 				// Car on a wall at least 30 up, target on the floor: place the target below the
 				// wall's base line, as deep as its horizontal distance.
-				if (Math.Abs(dist1.X) == 4096)
+				if (Math.Abs(carSurface.X) == 4096)
 				{
-					newPos2 = new Vector3(dist1.X, dist2.Y, -Math.Abs(dist2.X - dist1.X));
+					newTarget = new Vector3(carSurface.X, targetSurface.Y, -Math.Abs(targetSurface.X - carSurface.X));
 				}
-				else if (Math.Abs(dist1.Y) == 5120)
+				else if (Math.Abs(carSurface.Y) == 5120)
 				{
-					newPos2 = new Vector3(dist2.X, dist1.Y, -Math.Abs(dist2.Y - dist1.Y));
+					newTarget = new Vector3(targetSurface.X, carSurface.Y, -Math.Abs(targetSurface.Y - carSurface.Y));
 				}
 			}
-			return newPos2;
+			return newTarget;
 		}
 
 		/// <summary>
