@@ -170,7 +170,7 @@ namespace Bot
 				{
 					if (botCar.speed < 1500)
 					{
-						activeSequence = Sequences.Speedflip((int)Util.Sign(botCar.pos.X * side));
+						activeSequence = Sequences.Speedflip(Util.Sign(botCar.pos.X * side));
 						return activeSequence.Tick(gameTime);
 					}
 					else
@@ -248,7 +248,7 @@ namespace Bot
 								{
 									if ((boost.pos - botCar.pos).Length() > 1400 + botCar.speed)
 									{
-										activeSequence = Sequences.Speedflip((int)Util.Sign(boostRelativeLoc.Y));
+										activeSequence = Sequences.Speedflip(Util.Sign(boostRelativeLoc.Y));
 										return activeSequence.Tick(gameTime);
 									}
 									else

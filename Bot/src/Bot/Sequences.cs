@@ -23,8 +23,8 @@ namespace Bot
 				new ControlStep(0.05f, new Controller() { Jump = false, Boost = true }),
 
 				// Speedflip
-				new ControlStep(0.0166666675359011f, new Controller() { Yaw = dir, Jump = true, Pitch = (float)-1, Boost = true }),
-				new ControlStep(0.6f, new Controller() { Pitch = (float)1, Boost = true }),
+				new ControlStep(0.0166666675359011f, new Controller() { Yaw = dir, Jump = true, Pitch = -1, Boost = true }),
+				new ControlStep(0.6f, new Controller() { Pitch = 1, Boost = true }),
 				new ControlStep(0.2f, new Controller() { Yaw = dir, Roll = dir, Boost = true }),
 			});
 		}
