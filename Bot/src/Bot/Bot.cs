@@ -309,7 +309,7 @@ namespace Bot
 				{
 					// Push the target one ball radius (92.75) farther from the opponent goal, so contact
 					// is on the goal side of the ball.
-					target += ((target - opponentGoalPos) / (target - opponentGoalPos).Length()) * 92.75f;
+					target += ((target - opponentGoalPos) / (target - opponentGoalPos).Length()) * Util.BallRadius;
 				}
 				target = Util.MoveTargetForWalls(botCar.pos, target);
 				if (Util.VelFromSurface(hPos, hVel) >= 0 || Util.JumpReady((hPos - Util.DistanceFromSurface(hPos)).Length(), chase) > 0 || target.Y * Util.Sign(opponentGoalPos.Y) <= -5120)
