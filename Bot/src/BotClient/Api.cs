@@ -49,7 +49,7 @@ namespace BotClient {
                     if (body != null) {
                         byte[] data = Encoding.UTF8.GetBytes(body.ToString(Formatting.None));
                         request.ContentType = "application/json"; request.ContentLength = data.Length;
-                        using (Stream s = request.GetRequestStream()) s.Write(data, 0, data.Length);
+                        using (Stream stream = request.GetRequestStream()) stream.Write(data, 0, data.Length);
                     }
                     using (HttpWebResponse response = (HttpWebResponse)request.GetResponse()) {
                         // Redirects are turned off, so 3xx responses arrive here and are treated
@@ -86,12 +86,12 @@ namespace BotClient {
         }
 
         private static JObject Read(HttpWebResponse response) {
-            using (StreamReader r = new StreamReader(response.GetResponseStream(), Encoding.UTF8)) {
-                StringBuilder b = new StringBuilder(); char[] chunk = new char[8192]; int count;
+            using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8)) {
+                StringBuilder builder = new StringBuilder(); char[] chunk = new char[8192]; int count;
                 // Stops reading after 8,388,608 characters (8 Mi) so a huge response cannot fill
                 // memory.
-                while ((count = r.Read(chunk, 0, chunk.Length)) > 0) { b.Append(chunk, 0, count); if (b.Length > 8388608) throw new ApiFailure(0, "Server response is too large."); }
-                return JObject.Parse(b.ToString());
+                while ((count = reader.Read(chunk, 0, chunk.Length)) > 0) { builder.Append(chunk, 0, count); if (builder.Length > 8388608) throw new ApiFailure(0, "Server response is too large."); }
+                return JObject.Parse(builder.ToString());
             }
         }
     }
