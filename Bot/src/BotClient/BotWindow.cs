@@ -483,10 +483,10 @@ namespace BotClient
                 }
                 return new JObject();
             case "clipboard":
-                string text2 = (string)data["text"] ?? "";
-                if (text2.Length > 1000000) throw new InvalidOperationException("Text too long");
+                string clipboardText = (string)data["text"] ?? "";
+                if (clipboardText.Length > 1000000) throw new InvalidOperationException("Text too long");
                 // An empty string is ignored because Clipboard.SetText rejects empty text.
-                if (text2 != "") Clipboard.SetText(text2);
+                if (clipboardText != "") Clipboard.SetText(clipboardText);
                 return new JObject();
             }
             throw new InvalidOperationException("Unknown action");
