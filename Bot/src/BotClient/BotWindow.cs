@@ -173,11 +173,11 @@ namespace BotClient
                          name == "app-life.js" ||
                          name == "app-notes.js" || name == "app-local.js" ||
                          name == "window.js" || name == "window.css")) {
-                        Stream html = Assembly.GetExecutingAssembly()
+                        Stream content = Assembly.GetExecutingAssembly()
                                               .GetManifestResourceStream("BotClient.ui."+name);
                         string contentType = name.EndsWith(".css") ? "text/css" :
                                              name.EndsWith(".js") ? "text/javascript" : "text/html";
-                        e.Response = environment.CreateWebResourceResponse(html, 200, "OK",
+                        e.Response = environment.CreateWebResourceResponse(content, 200, "OK",
                             "Content-Type: "+contentType+"; charset=utf-8\r\n" +
                             "Cache-Control: no-store\r\n" +
                             "Content-Security-Policy: default-src 'none'; " +

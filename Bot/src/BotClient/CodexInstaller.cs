@@ -73,8 +73,8 @@ namespace BotClient {
                             throw new LocalFailure("timeout", "The Codex installer download timed out. Try the PowerShell install below, then click Check setup.");
                         } catch (WebException exception) {
                             using (HttpWebResponse response = exception.Response as HttpWebResponse) if (response != null) throw HttpFailure(uri, (int)response.StatusCode);
-                            string secure = exception.Status == WebExceptionStatus.TrustFailure || exception.Status == WebExceptionStatus.SecureChannelFailure ? "Windows could not verify OpenAI's HTTPS connection." : "Windows could not connect to " + uri.Host + ".";
-                            throw new LocalFailure("download", secure + " Try the PowerShell install below, then click Check setup.");
+                            string reason = exception.Status == WebExceptionStatus.TrustFailure || exception.Status == WebExceptionStatus.SecureChannelFailure ? "Windows could not verify OpenAI's HTTPS connection." : "Windows could not connect to " + uri.Host + ".";
+                            throw new LocalFailure("download", reason + " Try the PowerShell install below, then click Check setup.");
                         } catch (DecoderFallbackException) { throw Invalid(); }
                     }
                 }
