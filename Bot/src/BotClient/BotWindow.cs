@@ -395,9 +395,7 @@ namespace BotClient
                     await Vault.WriteAsync("session.dat", save);
                     JObject profile = await api.Call("GET", "/v1/auth/session");
                     await local.Initialize((string)profile["username"] ?? "owner");
-                    JObject result = new JObject();
-                    result["pending"] = await Vault.ReadAsync("pending.dat");
-                    return result;
+                    return new JObject { ["pending"] = await Vault.ReadAsync("pending.dat") };
                 }
                 finally { loginBusy = false; }
             case "logout":
