@@ -324,7 +324,7 @@ namespace Assistant.Tests
             Ini(ping: ping);
             if (version != null)
                 File.WriteAllText(Path.Combine(www, "version.txt"), version);
-            Assert.Equal(new[] { caption }, Modal(Form2.CheckForUpdate));
+            Assert.Equal(new[] { caption }, Modal(StartForm.CheckForUpdate));
         }
 
         [Fact]
@@ -359,7 +359,7 @@ namespace Assistant.Tests
         }
 
         [Fact]
-        public void StartsWithForm2WhoseNextShowsTheMainWindowAndClosingItEnds()
+        public void StartsWithStartFormWhoseNextShowsTheMainWindowAndClosingItEnds()
         {
             var bot = Bot();
             X.Close(X.Wait("Error")); // no connection for the update check

@@ -12,10 +12,10 @@ namespace bot
         static void Main()
         {
             // Must run before any window is created; Run blocks until the application exits. The
-            // program opens with Form2, whose Next shows the main window.
+            // program opens with StartForm, whose Next shows the main window.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new Form2());
+            Application.Run(new StartForm());
         }
     }
 }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace bot.My
 {
     /// <summary>
-    /// The My namespace that Visual Basic gave the code converted from it (Form2): the program's
+    /// The My namespace that Visual Basic gave the code converted from it (StartForm): the program's
     /// forms, one instance each, and the computer's services.
     /// </summary>
     internal static class MyProject
@@ -17,7 +17,7 @@ namespace bot.My
             private Main form1;
 
             /// <summary>
-            /// The main window. Form2 only hides itself when it shows it, so closing the main
+            /// The main window. StartForm only hides itself when it shows it, so closing the main
             /// window ends the program.
             /// </summary>
             public Main Form1

@@ -7,7 +7,7 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace bot
 {
-	public partial class Form2
+	public partial class StartForm
 	{
 
 		private void Button1_Click(object sender, EventArgs e)
@@ -16,11 +16,11 @@ namespace bot
 			Hide();
 		}
 
-		private void Form2_Load(object sender, EventArgs e)
+		private void StartForm_Load(object sender, EventArgs e)
 		{
 			ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 			Deleteoldfile();
-			Form2.CheckForUpdate();
+			StartForm.CheckForUpdate();
 		}
 
         private static bool TestInternetConnection()

@@ -9,11 +9,11 @@ using System.Windows.Forms;
 namespace bot
 {
 	[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
-	public partial class Form2 : Form
+	public partial class StartForm : Form
 	{
-		public Form2()
+		public StartForm()
 		{
-			Load += Form2_Load;
+			Load += StartForm_Load;
 			InitializeComponent();
 		}
 
@@ -99,7 +99,7 @@ namespace bot
 		[DebuggerStepThrough()]
 		private void InitializeComponent()
 		{
-            var resources = new System.ComponentModel.ComponentResourceManager(typeof(Form2));
+            var resources = new System.ComponentModel.ComponentResourceManager(typeof(StartForm));
             Button1 = new Button();
             Label1 = new Label();
             Label2 = new Label();
@@ -134,7 +134,7 @@ namespace bot
             Label2.TabIndex = 2;
             Label2.Text = "your HP and Mana are FULL !!!";
             // 
-            // Form2
+            // StartForm
             // 
             AutoScaleDimensions = new SizeF(6f, 13f);
             AutoScaleMode = AutoScaleMode.Font;
@@ -144,7 +144,7 @@ namespace bot
             Controls.Add(Button1);
             FormBorderStyle = FormBorderStyle.FixedSingle;
             Icon = (Icon)resources.GetObject("$this.Icon");
-            Name = "Form2";
+            Name = "StartForm";
             StartPosition = FormStartPosition.CenterScreen;
             Text = "PolBot";
             ResumeLayout(false);
