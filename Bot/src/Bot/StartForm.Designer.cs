@@ -36,25 +36,25 @@ namespace bot
 
 		// Required by the Windows Form Designer
 		private System.ComponentModel.IContainer components;
-        internal virtual Button Button1
+        internal virtual Button NextButton
         {
             get
             {
-                return _Button1;
+                return _NextButton;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value_Click = Button1_Click;
-                var withBlock = _Button1;
+                EventHandler value_Click = NextButton_Click;
+                var withBlock = _NextButton;
                 if (withBlock is object)
                 {
                     withBlock.Click -= value_Click;
                 }
 
-                _Button1 = value;
-                withBlock = _Button1;
+                _NextButton = value;
+                withBlock = _NextButton;
                 if (withBlock is object)
                 {
                     withBlock.Click += value_Click;
@@ -62,7 +62,7 @@ namespace bot
             }
         }
 
-        private Button _Button1;
+        private Button _NextButton;
         internal virtual Label Label1
 		{
 			get
@@ -100,19 +100,19 @@ namespace bot
 		private void InitializeComponent()
 		{
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(StartForm));
-            Button1 = new Button();
+            NextButton = new Button();
             Label1 = new Label();
             Label2 = new Label();
             SuspendLayout();
             // 
-            // Button1
+            // NextButton
             // 
-            Button1.Location = new Point(104, 60);
-            Button1.Name = "Button1";
-            Button1.Size = new Size(75, 23);
-            Button1.TabIndex = 0;
-            Button1.Text = "Next";
-            Button1.UseVisualStyleBackColor = true;
+            NextButton.Location = new Point(104, 60);
+            NextButton.Name = "NextButton";
+            NextButton.Size = new Size(75, 23);
+            NextButton.TabIndex = 0;
+            NextButton.Text = "Next";
+            NextButton.UseVisualStyleBackColor = true;
             // 
             // Label1
             // 
@@ -141,7 +141,7 @@ namespace bot
             ClientSize = new Size(300, 95);
             Controls.Add(Label2);
             Controls.Add(Label1);
-            Controls.Add(Button1);
+            Controls.Add(NextButton);
             FormBorderStyle = FormBorderStyle.FixedSingle;
             Icon = (Icon)resources.GetObject("$this.Icon");
             Name = "StartForm";

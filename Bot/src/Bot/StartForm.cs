@@ -10,7 +10,7 @@ namespace bot
 	public partial class StartForm
 	{
 
-		private void Button1_Click(object sender, EventArgs e)
+		private void NextButton_Click(object sender, EventArgs e)
 		{
 			My.MyProject.Forms.Form1.Show();
 			Hide();
