@@ -108,7 +108,7 @@ namespace Assistant.Tests
         Main Open()
         {
             main = new Main();
-            main.Show(); // runs Form1_Load
+            main.Show(); // runs Main_Load
             return main;
         }
 

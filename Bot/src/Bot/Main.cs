@@ -31,7 +31,7 @@ namespace bot
             ConsoleInput.AutoCompleteSource = AutoCompleteSource.CustomSource;
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void Main_Load(object sender, EventArgs e)
         {
             ConsoleInput.Select();
             INIManager convert = new INIManager(@"data\Settings.ini");

@@ -14,22 +14,22 @@ namespace bot.My
 
         internal sealed class MyForms
         {
-            private Main form1;
+            private Main main;
 
             /// <summary>
             /// The main window. StartForm only hides itself when it shows it, so closing the main
             /// window ends the program.
             /// </summary>
-            public Main Form1
+            public Main Main
             {
                 get
                 {
-                    if (form1 == null || form1.IsDisposed)
+                    if (main == null || main.IsDisposed)
                     {
-                        form1 = new Main();
-                        form1.FormClosed += (sender, e) => Application.Exit();
+                        main = new Main();
+                        main.FormClosed += (sender, e) => Application.Exit();
                     }
-                    return form1;
+                    return main;
                 }
             }
         }

@@ -12,7 +12,7 @@ namespace bot
 
 		private void NextButton_Click(object sender, EventArgs e)
 		{
-			My.MyProject.Forms.Form1.Show();
+			My.MyProject.Forms.Main.Show();
 			Hide();
 		}
 
