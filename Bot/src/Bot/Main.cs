@@ -34,10 +34,10 @@ namespace bot
         private void Main_Load(object sender, EventArgs e)
         {
             ConsoleInput.Select();
-            INIManager convert = new INIManager(@"data\Settings.ini");
+            INIManager settings = new INIManager(@"data\Settings.ini");
 
-            name = convert.GetPrivateString("Main", "name");
-            botname = convert.GetPrivateString("Main", "botname");
+            name = settings.GetPrivateString("Main", "name");
+            botname = settings.GetPrivateString("Main", "botname");
 
             ConsoleBox.AppendText("Hey there, " + name + "\n");
             ConsoleBox.AppendText("It's your bot called " + botname + "\n");
