@@ -16,8 +16,8 @@ namespace bot
         public static String botname;
         public static String textcommand;
         public static String searchtool;
-        public int num;
-        public int currnum;
+        public int luckyNumber;
+        public int chosenNumber;
         
         public Main()
         {
@@ -222,26 +222,26 @@ namespace bot
                     {
                     // Convert.ToInt16 throws on a missing, non-numeric or out-of-range argument,
                     // which the catch reports as a missing number.
-                    currnum = Convert.ToInt16(sentence[1]);
-                    if (currnum <= 6)
+                    chosenNumber = Convert.ToInt16(sentence[1]);
+                    if (chosenNumber <= 6)
                     {
-                        if (currnum >= 1)
+                        if (chosenNumber >= 1)
                         {
                             ConsoleBox.Text += "Your number is " + sentence[1] + "\r\n";
                             Random rnd = new Random();
                             // Upper bound is exclusive, so the roll is 1 to 6, the same range
                             // accepted above.
-                            num = rnd.Next(1, 7);
+                            luckyNumber = rnd.Next(1, 7);
 
                             // Compares against the argument parsed again as Int32; it matches
-                            // currnum because the range check already passed.
-                            if ((num.Equals(Convert.ToInt32(sentence[1]))))
+                            // chosenNumber because the range check already passed.
+                            if ((luckyNumber.Equals(Convert.ToInt32(sentence[1]))))
                             {
-                                ConsoleBox.Text += "You're so lucky today. You can buy a lottery ticket. Lucky number is " + num + "\r\n";
+                                ConsoleBox.Text += "You're so lucky today. You can buy a lottery ticket. Lucky number is " + luckyNumber + "\r\n";
                             }
                             else
                             {
-                                ConsoleBox.Text += "Your number is not lucky. Try again. Lucky number is " + num + "\r\n";
+                                ConsoleBox.Text += "Your number is not lucky. Try again. Lucky number is " + luckyNumber + "\r\n";
                             }
                         }
                         else
