@@ -274,22 +274,22 @@ namespace bot
                 case "!translate":
                     try
                     {
-                        String str2 = "";
+                        String line = "";
                         // Relative path; a missing file throws and shows the incorrect-word
                         // message.
                         using (StreamReader sr = new StreamReader("Translater.txt"))
                         do 
                         { 
-                            str2 = sr.ReadLine();
+                            line = sr.ReadLine();
                             // Substring match, so the first line containing the word anywhere is
                             // shown. At end of file ReadLine returns null and Contains throws, so
                             // an unknown word also ends in the catch.
-                            if (str2.Contains(sentence[1]))
+                            if (line.Contains(sentence[1]))
                             {
-                                ConsoleBox.Text += str2 + "\r\n";
+                                ConsoleBox.Text += line + "\r\n";
                                 break;
                             }
-                        } while (str2 != null);
+                        } while (line != null);
                     }
                     catch (Exception)
                     {
