@@ -63,14 +63,12 @@ namespace bot
             int maxY = checked(src.Height - Height);
             int x2Offset = 0;
             int yOffset = 0;
-            var loopTo = maxY;
             int y;
-            for (y = 0; y <= loopTo; y++)
+            for (y = 0; y <= maxY; y++)
             {
                 int row = checked(y * srcstride);
-                var loopTo1 = maxX;
                 int x;
-                for (x = 0; x <= loopTo1; x++)
+                for (x = 0; x <= maxX; x++)
                 {
                     int offsetSrc = checked(row + x * 3);
                     byte R = src_data[checked(offsetSrc + 2)];
@@ -80,13 +78,11 @@ namespace bot
                     {
                         Location = new Point(x, y);
                         int y2;
-                        var loopTo2 = checked(Height - 1);
-                        for (y2 = 0; y2 <= loopTo2; y2++)
+                        for (y2 = 0; y2 <= checked(Height - 1); y2++)
                         {
                             yOffset = checked(y2 * stride);
                             int x2;
-                            var loopTo3 = checked(Width - 1);
-                            for (x2 = 0; x2 <= loopTo3; x2++)
+                            for (x2 = 0; x2 <= checked(Width - 1); x2++)
                             {
                                 x2Offset = checked(yOffset + x2 * 3);
                                 row = checked((y + y2) * srcstride);
