@@ -28,7 +28,7 @@ namespace bot
             System.Diagnostics.Process.Start("mspaint.exe");
         }
         //Microsoft Word
-        private void officeWordLink_LinkClicked_1(object sender, LinkLabelLinkClickedEventArgs e)
+        private void officeWordLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // Office programs may be absent, so each launch is wrapped and failure shows a message
             // instead of an exception.
