@@ -5,7 +5,7 @@ namespace bot
     public partial class Commands : Form
     {
         /// <summary>
-        /// Small help window; its whole text comes from the resource string "label1.Text" in the
+        /// Small help window; its whole text comes from the resource string "commandsLabel.Text" in the
         /// designer.
         /// </summary>
         public Commands()
