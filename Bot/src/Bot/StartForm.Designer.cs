@@ -117,7 +117,7 @@ namespace bot
             // Label1
             // 
             Label1.AutoSize = true;
-            Label1.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Bold, GraphicsUnit.Point, Conversions.ToByte(238));
+            Label1.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 238);
             Label1.Location = new Point(12, 9);
             Label1.Name = "Label1";
             Label1.Size = new Size(283, 16);
@@ -127,7 +127,7 @@ namespace bot
             // Label2
             // 
             Label2.AutoSize = true;
-            Label2.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Bold, GraphicsUnit.Point, Conversions.ToByte(238));
+            Label2.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 238);
             Label2.Location = new Point(37, 35);
             Label2.Name = "Label2";
             Label2.Size = new Size(218, 16);
