@@ -51,8 +51,8 @@ namespace bot
                         INIManager web = new INIManager(@"data\Settings.ini");
                         string latest = client.DownloadString(web.GetPrivateString("Web", "version", "https://updates.example/polbot/version.txt"));
                         // Compared as numbers; the product version may end in "+<commit>".
-                        int latestVersion = new Version(latest.Trim()).CompareTo(new Version(Application.ProductVersion.Split('+')[0]));
-                        if (latestVersion > 0)
+                        int comparison = new Version(latest.Trim()).CompareTo(new Version(Application.ProductVersion.Split('+')[0]));
+                        if (comparison > 0)
                         {
                             client.DownloadFile(web.GetPrivateString("Web", "update", "https://updates.example/polbot/bot.exe"), Application.StartupPath + "\\botnew.exe");
                             My.MyProject.Computer.FileSystem.RenameFile(Application.ExecutablePath, "botold.exe");
