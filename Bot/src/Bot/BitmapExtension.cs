@@ -42,10 +42,10 @@ namespace bot
             // Standard procedure here, find the first pixel of the
             // target bitmap and compare the pixels within its
             // width/height.
-            var rect1 = new Rectangle(0, 0, src.Width, src.Height);
-            var rect2 = new Rectangle(0, 0, bmp.Width, bmp.Height);
-            var srcBmpData = src.LockBits(rect1, ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
-            var toFindBmpData = bmp.LockBits(rect2, ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
+            var srcRect = new Rectangle(0, 0, src.Width, src.Height);
+            var toFindRect = new Rectangle(0, 0, bmp.Width, bmp.Height);
+            var srcBmpData = src.LockBits(srcRect, ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
+            var toFindBmpData = bmp.LockBits(toFindRect, ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
             int srcstride = srcBmpData.Stride;
             int stride = toFindBmpData.Stride;
             int src_size = checked(srcstride * src.Height);
