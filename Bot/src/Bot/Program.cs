@@ -222,24 +222,24 @@ namespace Bot
                         int i = array.Count();
                         if (i > 2)
                         {
-                            BncsPacket motdCmd4 = new BncsPacket(0x7A);
-                            motdCmd4.InsertDwordString("XX12");
-                            motdCmd4.InsertCString(array[1]);
+                            BncsPacket rankPacket = new BncsPacket(0x7A);
+                            rankPacket.InsertDwordString("XX12");
+                            rankPacket.InsertCString(array[1]);
                             // Rank bytes 1, 2 and 3 stand for peon, grunt and shaman. Any other
                             // word sends nothing but still logs the change.
                             switch (array[2].ToLower().ToString())
                             {
                                 case "peon":
-                                    motdCmd4.InsertByte(1);
-                                    client.Send(motdCmd4);
+                                    rankPacket.InsertByte(1);
+                                    client.Send(rankPacket);
                                     break;
                                 case "grunt":
-                                    motdCmd4.InsertByte(2);
-                                    client.Send(motdCmd4);
+                                    rankPacket.InsertByte(2);
+                                    client.Send(rankPacket);
                                     break;
                                 case "shaman":
-                                    motdCmd4.InsertByte(3);
-                                    client.Send(motdCmd4);
+                                    rankPacket.InsertByte(3);
+                                    client.Send(rankPacket);
                                     break;
                             }
                             Console.WriteLine("Set {0} To Rank {1}", array[1], array[2]);
@@ -283,21 +283,21 @@ namespace Bot
                             case "WAR3":
                                 if (db.getaccess(username.ToLower()) > 5)
                                 {
-                                    BncsPacket motdCmd5 = new BncsPacket(0x77);
-                                    motdCmd5.InsertDwordString("XX13");
-                                    motdCmd5.InsertCString(array[1]);
+                                    BncsPacket invitePacket = new BncsPacket(0x77);
+                                    invitePacket.InsertDwordString("XX13");
+                                    invitePacket.InsertCString(array[1]);
                                     qtadd("Inviting " + array[1]);
-                                    client.Send(motdCmd5);
+                                    client.Send(invitePacket);
                                 }
                                 break;
                             case "W3XP":
                                 if (db.getaccess(username.ToLower()) > 5)
                                 {
-                                    BncsPacket motdCmd5 = new BncsPacket(0x77);
-                                    motdCmd5.InsertDwordString("XX13");
-                                    motdCmd5.InsertCString(array[1]);
+                                    BncsPacket invitePacket = new BncsPacket(0x77);
+                                    invitePacket.InsertDwordString("XX13");
+                                    invitePacket.InsertCString(array[1]);
                                     qtadd("Inviting " + array[1]);
-                                    client.Send(motdCmd5);
+                                    client.Send(invitePacket);
                                 }
                                 break;
                         }
@@ -692,13 +692,13 @@ namespace Bot
             {
                 for (int i = 0; i != shamans.Count; i++)
                 {
-                    BncsPacket motdCmd4 = new BncsPacket(0x7A);
+                    BncsPacket rankPacket = new BncsPacket(0x7A);
                     // The cookie carries the loop index, so each packet in the batch gets a
                     // distinct value.
-                    motdCmd4.InsertDwordString("XXX" + i.ToString());
-                    motdCmd4.InsertCString(shamans[i].ToString());
-                    motdCmd4.InsertByte(2);
-                    client.Send(motdCmd4);
+                    rankPacket.InsertDwordString("XXX" + i.ToString());
+                    rankPacket.InsertCString(shamans[i].ToString());
+                    rankPacket.InsertByte(2);
+                    client.Send(rankPacket);
                 }
                 // This interval applies only from the second tick on. The first tick uses whatever
                 // interval QT1 held when it was started.
@@ -709,11 +709,11 @@ namespace Bot
             {
                 for (int i = 0; i != shamans.Count; i++)
                 {
-                    BncsPacket motdCmd4 = new BncsPacket(0x7A);
-                    motdCmd4.InsertDwordString("YYY" + i.ToString());
-                    motdCmd4.InsertCString(shamans[i].ToString());
-                    motdCmd4.InsertByte(3);
-                    client.Send(motdCmd4);
+                    BncsPacket rankPacket = new BncsPacket(0x7A);
+                    rankPacket.InsertDwordString("YYY" + i.ToString());
+                    rankPacket.InsertCString(shamans[i].ToString());
+                    rankPacket.InsertByte(3);
+                    client.Send(rankPacket);
                 }
                 QT1.Stop();
             }
