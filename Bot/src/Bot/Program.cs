@@ -17,8 +17,8 @@ namespace Bot
         static clsBotdb db = new clsBotdb();
         static clsTagban tagban = new clsTagban();
         static clsAutoban autoban = new clsAutoban();
-        static System.Timers.Timer QT = new System.Timers.Timer();
-        static System.Timers.Timer QT1 = new System.Timers.Timer();
+        static System.Timers.Timer queueTimer = new System.Timers.Timer();
+        static System.Timers.Timer ddpTimer = new System.Timers.Timer();
         static ArrayList bnetqueue = new ArrayList();
         static ArrayList Users = new ArrayList();
         static ArrayList uTime = new ArrayList();
@@ -33,7 +33,7 @@ namespace Bot
         static bool exit = false;
 
         static ArrayList shamans = new ArrayList();
-        static int QT1Count = 0;
+        static int ddpStep = 0;
         static BattleNetClient client;
         static void Main(string[] args)
         {
@@ -41,12 +41,12 @@ namespace Bot
             tagban.load();
             autoban.load();
             Console.Title = myver;
-            QT.Elapsed += new System.Timers.ElapsedEventHandler(QT_Finshed);
-            QT1.Elapsed += new System.Timers.ElapsedEventHandler(QT1_Finshed);
+            queueTimer.Elapsed += new System.Timers.ElapsedEventHandler(queueTimer_Elapsed);
+            ddpTimer.Elapsed += new System.Timers.ElapsedEventHandler(ddpTimer_Elapsed);
             // This 1 ms start makes the first queued line go out almost at once. After that,
-            // QT_Finshed sets the pacing interval.
-            QT.Interval = 1;
-            QT.Start();
+            // queueTimer_Elapsed sets the pacing interval.
+            queueTimer.Interval = 1;
+            queueTimer.Start();
             set.load();
             db.save();
             set.save();
@@ -514,8 +514,8 @@ namespace Bot
                             qtadd("/rejoin");
                             // This resets the two-step demote and restore timer so each ddp begins
                             // with the demote pass.
-                            QT1Count = 0;
-                            QT1.Start();
+                            ddpStep = 0;
+                            ddpTimer.Start();
                         }
                     }
                 }
@@ -682,13 +682,13 @@ namespace Bot
         }
 
         /// <summary>
-        /// This runs on a two-step timer started by ddp. On the first tick (QT1Count 0) every
+        /// This runs on a two-step timer started by ddp. On the first tick (ddpStep 0) every
         /// tracked shaman is set to rank byte 2. The interval is then set to 8 s, and on the second
         /// tick each is set back to byte 3 and the timer stops.
         /// </summary>
-        private static void QT1_Finshed(object sender, EventArgs e)
+        private static void ddpTimer_Elapsed(object sender, EventArgs e)
         {
-            if (QT1Count == 0)
+            if (ddpStep == 0)
             {
                 for (int i = 0; i != shamans.Count; i++)
                 {
@@ -701,9 +701,9 @@ namespace Bot
                     client.Send(rankPacket);
                 }
                 // This interval applies only from the second tick on. The first tick uses whatever
-                // interval QT1 held when it was started.
-                QT1.Interval = 8000;
-                QT1Count = 1;
+                // interval ddpTimer held when it was started.
+                ddpTimer.Interval = 8000;
+                ddpStep = 1;
             }
             else
             {
@@ -715,7 +715,7 @@ namespace Bot
                     rankPacket.InsertByte(3);
                     client.Send(rankPacket);
                 }
-                QT1.Stop();
+                ddpTimer.Stop();
             }
         }
         /// <summary>
@@ -723,7 +723,7 @@ namespace Bot
         /// tick and sets the timer interval to pace the next one. Queued items are removed only
         /// here, or by clearqueue.
         /// </summary>
-        private static void QT_Finshed(object sender, EventArgs e)
+        private static void queueTimer_Elapsed(object sender, EventArgs e)
         {
             // This loop runs exactly once. The early returns inside it leave the handler for that
             // tick. Ticks can overlap, so each takes the queue's lock, and a line is sent and
@@ -744,13 +744,13 @@ namespace Bot
                         // queued.
                         if (temp[0] == "/ban" && !Users.Contains(temp[1].ToLower()))
                         {
-                            QT.Interval = 1;
+                            queueTimer.Interval = 1;
                             bnetqueue.RemoveAt(0);
                             return;
                         }
                         else if (temp[0] == "/ban" && temp[1].ToLower().Replace("*", "") == uniuser.ToLower())
                         {
-                            QT.Interval = 1;
+                            queueTimer.Interval = 1;
                             bnetqueue.RemoveAt(0);
                             return;
                         }
@@ -787,7 +787,7 @@ namespace Bot
                         // Short messages wait about 3.4 s plus 30 ms per character plus 10 to 700
                         // ms of jitter. For a 20-character line that is 3400 + 600 + jitter, so
                         // 4.01 to 4.7 s before the next send.
-                        QT.Interval = 3400 + (message.Length * 30) + rnd(10, 700);
+                        queueTimer.Interval = 3400 + (message.Length * 30) + rnd(10, 700);
                         client.SendMessage(message);
                         bnetqueue.RemoveAt(0);
                         System.Console.WriteLine("<" + DateTime.Now.TimeOfDay + "> ME: {0}", message);
@@ -796,7 +796,7 @@ namespace Bot
                     {
                         // Long messages wait longer per character. For a 60-character line that is
                         // 4400 + 3600 + jitter, so about 8 to 8.7 s before the next send.
-                        QT.Interval = 4400 + (message.Length * 60) + rnd(10, 700);
+                        queueTimer.Interval = 4400 + (message.Length * 60) + rnd(10, 700);
                         client.SendMessage(message);
                         bnetqueue.RemoveAt(0);
                         System.Console.WriteLine("<" + DateTime.Now.TimeOfDay + "> ME: {0}", message);
@@ -812,7 +812,7 @@ namespace Bot
                 {
                     // An empty queue is polled every millisecond, so a newly queued line goes out
                     // on the next tick with no pacing delay.
-                    QT.Interval = 1;
+                    queueTimer.Interval = 1;
                 }
             }
         }
