@@ -21,7 +21,7 @@ namespace Bot
         static System.Timers.Timer ddpTimer = new System.Timers.Timer();
         static ArrayList bnetqueue = new ArrayList();
         static ArrayList Users = new ArrayList();
-        static ArrayList uTime = new ArrayList();
+        static ArrayList joinTimes = new ArrayList();
         static ArrayList Bans = new ArrayList();
 
         static Settings set = new Settings();
@@ -114,11 +114,11 @@ namespace Bot
         {
             Console.WriteLine("USERS IN CHANNEL {0}: CURRENT TICK - {1}", Users.Count, DateTime.Now.Ticks);
             int i;
-            // This assumes Users and uTime have the same length. A shorter uTime throws when read
+            // This assumes Users and joinTimes have the same length. A shorter joinTimes throws when read
             // here.
             for (i = 0; i != Users.Count; i++)
             {
-                Console.WriteLine(Users[i] + " : " + uTime[i]);
+                Console.WriteLine(Users[i] + " : " + joinTimes[i]);
             }
         }
         /// <summary>
@@ -886,10 +886,10 @@ namespace Bot
         }
         static void client_JoinedChannel(object sender, ServerChatEventArgs e)
         {
-            // Channel state is rebuilt on every join, because UserShown repopulates Users. uTime
+            // Channel state is rebuilt on every join, because UserShown repopulates Users. joinTimes
             // is cleared with it, so the two lists stay in step.
             Users.Clear();
-            uTime.Clear();
+            joinTimes.Clear();
             Bans.Clear();
             UOps.Clear();
             // On the first join after connect, the bot moves to the configured channel. Reconnect
@@ -921,9 +921,9 @@ namespace Bot
 
             string flags = e.User.Flags.ToString();
             // In this handler, names are added without a duplicate check. Each add here must be
-            // paired with a uTime add to keep the lists parallel.
+            // paired with a joinTimes add to keep the lists parallel.
             Users.Add(name.ToLower());
-            uTime.Add(DateTime.Now.Ticks);
+            joinTimes.Add(DateTime.Now.Ticks);
             if (flags.ToLower() == "channeloperator" && !UOps.Contains(name.ToLower()))
             {
                 UOps.Add(name.ToLower());
@@ -959,7 +959,7 @@ namespace Bot
             if (!Users.Contains(name.ToLower()))
             {
                 Users.Add(name.ToLower());
-                uTime.Add(DateTime.Now.Ticks);
+                joinTimes.Add(DateTime.Now.Ticks);
             }
             if (e.User.Flags.ToString().ToLower() == "channeloperator" && !UOps.Contains(name.ToLower()))
             {
@@ -1114,11 +1114,11 @@ namespace Bot
             }
             if (Users.Contains(name.ToLower()))
             {
-                // Users and uTime are parallel lists and must be removed from at the same index.
+                // Users and joinTimes are parallel lists and must be removed from at the same index.
                 // The time is removed first, while IndexOf still finds the name.
-                if (Users.IndexOf(name.ToLower()) <= uTime.Count)
+                if (Users.IndexOf(name.ToLower()) <= joinTimes.Count)
                 {
-                    uTime.RemoveAt(Users.IndexOf(name.ToLower()));
+                    joinTimes.RemoveAt(Users.IndexOf(name.ToLower()));
                     Users.Remove(name.ToLower());
                 }
             }
@@ -1145,11 +1145,11 @@ namespace Bot
                 Int64 t1 = 0;
                 Int64 t2 = 0;
                 // IndexOf gives -1 only when the name is absent, which the outer check excludes.
-                // An index equal to uTime.Count would still throw. If this block is skipped, t1
+                // An index equal to joinTimes.Count would still throw. If this block is skipped, t1
                 // and t2 stay 0 and the difference is 0, which counts as instant.
-                if (Users.IndexOf(name.ToLower()) <= uTime.Count)
+                if (Users.IndexOf(name.ToLower()) <= joinTimes.Count)
                 {
-                    time1 = uTime[Users.IndexOf(name.ToLower())].ToString();
+                    time1 = joinTimes[Users.IndexOf(name.ToLower())].ToString();
                     // Dropping the last 3 digits of a tick count (100 ns units) gives units of 0.1
                     // ms. The 10000 threshold below then means 1 s, as for chat.
                     time1 = time1.Substring(0, time1.Length - 3);
@@ -1196,9 +1196,9 @@ namespace Bot
                 Int64 t1 = 0;
                 Int64 t2 = 0;
                 string time1 = "", time2 = "";
-                if (Users.IndexOf(name.ToLower()) <= uTime.Count)
+                if (Users.IndexOf(name.ToLower()) <= joinTimes.Count)
                 {
-                    time1 = uTime[Users.IndexOf(name.ToLower())].ToString();
+                    time1 = joinTimes[Users.IndexOf(name.ToLower())].ToString();
                     // Here too 3 digits are dropped, giving units of 0.1 ms. The 10000 threshold
                     // means 1 s, so chatting within 1 s of joining triggers Automod, on the same
                     // scale as the emote handler.
