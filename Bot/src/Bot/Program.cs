@@ -471,20 +471,20 @@ namespace Bot
                     }
                     if (cmd == "set")
                     {
-                        int defender = db.getaccess(username.ToLower());
-                        if (defender > 1)
+                        int attacker = db.getaccess(username.ToLower());
+                        if (attacker > 1)
                         {
-                            int attacker = db.getaccess(array[1].ToLower());
-                            if (defender > attacker)
+                            int defender = db.getaccess(array[1].ToLower());
+                            if (attacker > defender)
                             {
                                 // A non-numeric level throws here. The new level may equal the
                                 // caller's own but not exceed it, and the caller must outrank the
                                 // target's current level.
-                                int newacess = Convert.ToInt32(array[2]);
-                                if (defender >= newacess)
+                                int newAccess = Convert.ToInt32(array[2]);
+                                if (attacker >= newAccess)
                                 {
-                                    qtadd(array[1] + " access has been changed from " + attacker + " to " + newacess + ".");
-                                    db.add(array[1].ToLower(), newacess);
+                                    qtadd(array[1] + " access has been changed from " + defender + " to " + newAccess + ".");
+                                    db.add(array[1].ToLower(), newAccess);
                                     db.save();
                                 }
                                 else
