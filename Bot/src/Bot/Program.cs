@@ -541,29 +541,29 @@ namespace Bot
                     if (cmd == "tagbans" && db.getaccess(username.ToLower()) > 0)
                     {
                         ArrayList tbans = tagban.getlist();
-                        int i2 = 0;
+                        int namesOnLine = 0;
                         string tbanmsg = "";
                         for (int i = 0; i != tbans.Count; i++)
                         {
                             // The list is sent in chunks of 6 names per line. For 14 names that
                             // gives lines of 6, 6 and 2. An empty list still sends a single empty
                             // "Tagbans: " line.
-                            if (i2 <= 0)
+                            if (namesOnLine <= 0)
                             {
                                 tbanmsg = tbans[i].ToString();
-                                i2++;
+                                namesOnLine++;
                             }
-                            else if (i2 > 0 && i2 < 6)
+                            else if (namesOnLine > 0 && namesOnLine < 6)
                             {
                                 tbanmsg = tbanmsg + ", " + tbans[i].ToString();
-                                i2++;
+                                namesOnLine++;
                             }
                             else
-                                if (i2 > 5)
+                                if (namesOnLine > 5)
                                 {
                                     qtadd("Tagbans: " + tbanmsg);
                                     tbanmsg = tbans[i].ToString();
-                                    i2 = 1;
+                                    namesOnLine = 1;
                                 }
                         }
                         qtadd("Tagbans: " + tbanmsg);
@@ -571,44 +571,44 @@ namespace Bot
                     if (cmd == "autobans" && db.getaccess(username.ToLower()) > 0)
                     {
                         ArrayList tbans = autoban.getlist();
-                        int i2 = 0;
+                        int namesOnLine = 0;
                         string tbanmsg = "";
                         for (int i = 0; i != tbans.Count; i++)
                         {
-                            if (i2 <= 0)
+                            if (namesOnLine <= 0)
                             {
                                 tbanmsg = tbans[i].ToString();
-                                i2++;
+                                namesOnLine++;
                             }
-                            else if (i2 > 0 && i2 < 6)
+                            else if (namesOnLine > 0 && namesOnLine < 6)
                             {
                                 tbanmsg = tbanmsg + ", " + tbans[i].ToString();
-                                i2++;
+                                namesOnLine++;
                             }
                             else
-                                if (i2 > 5)
+                                if (namesOnLine > 5)
                                 {
                                     qtadd("Autobans: " + tbanmsg);
                                     tbanmsg = tbans[i].ToString();
-                                    i2 = 1;
+                                    namesOnLine = 1;
                                 }
                         }
                         qtadd("Autobans: " + tbanmsg);
                     }
                     if (cmd == "commands" && db.getaccess(username.ToLower()) > 0)
                     {
-                        string AssemblyDirectory = System.Environment.CurrentDirectory;
-                        String bacic = "1";
-                        String inpage = AssemblyDirectory.Insert(AssemblyDirectory.Length, "\\commands.txt");
-                        StreamReader sr = new StreamReader(inpage);
+                        string rootPath = System.Environment.CurrentDirectory;
+                        String line = "1";
+                        String commandsPath = rootPath.Insert(rootPath.Length, "\\commands.txt");
+                        StreamReader sr = new StreamReader(commandsPath);
                         // The do-while reads one line even from an empty file. ReadLine then
                         // returns null, which is skipped.
                         do
                         {
-                            bacic = sr.ReadLine();
-                            if (bacic != null)
+                            line = sr.ReadLine();
+                            if (line != null)
                             {
-                                qtadd(bacic);
+                                qtadd(line);
                             }
                         } while (sr.Peek() != -1);
                         sr.Dispose();
@@ -1277,19 +1277,19 @@ namespace Bot
             string[] temp = e.Text.Split(' ');
             if (temp.Length > 2)
             {
-                string anni = temp[2].ToLower(), unify = temp[0].ToLower();
-                if (anni.Equals("banned"))
+                string action = temp[2].ToLower(), name = temp[0].ToLower();
+                if (action.Equals("banned"))
                 {
-                    if (!Bans.Contains(unify))
+                    if (!Bans.Contains(name))
                     {
-                        Bans.Add(unify);
+                        Bans.Add(name);
                     }
                 }
-                if (anni.Equals("unbanned"))
+                if (action.Equals("unbanned"))
                 {
-                    if (Bans.Contains(unify))
+                    if (Bans.Contains(name))
                     {
-                        Bans.Remove(unify);
+                        Bans.Remove(name);
                     }
                 }
             }
