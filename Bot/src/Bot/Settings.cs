@@ -184,56 +184,56 @@ namespace Bot
                 if (buffer != null && buffer.Contains("="))
                 {
                     // Only the first '=' splits, so a value keeps any '=' of its own.
-                    string[] bob = buffer.Split(new char[] { '=' }, 2);
+                    string[] keyValue = buffer.Split(new char[] { '=' }, 2);
                     // Keys are lowercased so matching ignores case, while values keep the case
                     // they were written with.
-                    bob[0] = bob[0].ToLower();
+                    keyValue[0] = keyValue[0].ToLower();
 
-                    if (bob[0] == "username")
-                        Username = bob[1];
+                    if (keyValue[0] == "username")
+                        Username = keyValue[1];
 
-                    if (bob[0] == "password")
-                        Password = bob[1];
+                    if (keyValue[0] == "password")
+                        Password = keyValue[1];
 
-                    if (bob[0] == "cdkey")
-                        CdKey1 = bob[1];
+                    if (keyValue[0] == "cdkey")
+                        CdKey1 = keyValue[1];
 
-                    if (bob[0] == "cdkeyxp")
-                        CdKey2 = bob[1];
+                    if (keyValue[0] == "cdkeyxp")
+                        CdKey2 = keyValue[1];
 
-                    if (bob[0] == "server")
-                        Server = bob[1];
+                    if (keyValue[0] == "server")
+                        Server = keyValue[1];
 
                     // This matches any key that contains "cdkeyowner", not only the exact key.
-                    if (bob[0].Contains("cdkeyowner"))
-                        CdKeyOwner = bob[1];
+                    if (keyValue[0].Contains("cdkeyowner"))
+                        CdKeyOwner = keyValue[1];
 
-                    if (bob[0] == "trigger")
-                        Trigger = bob[1];
+                    if (keyValue[0] == "trigger")
+                        Trigger = keyValue[1];
 
-                    if (bob[0] == "channel")
-                        channel = bob[1];
+                    if (keyValue[0] == "channel")
+                        channel = keyValue[1];
 
                     // save writes booleans as "True" or "False", which Convert.ToBoolean reads
                     // back.
-                    if (bob[0] == "pingban")
-                        pingban = Convert.ToBoolean(bob[1]);
+                    if (keyValue[0] == "pingban")
+                        pingban = Convert.ToBoolean(keyValue[1]);
 
-                    if (bob[0] == "automod")
-                        automod = Convert.ToBoolean(bob[1]);
+                    if (keyValue[0] == "automod")
+                        automod = Convert.ToBoolean(keyValue[1]);
 
                     // "Pingbans=" is 9 characters, so this keeps everything after the key, as
-                    // bob[1] does.
-                    if (bob[0] == "pingbans")
+                    // keyValue[1] does.
+                    if (keyValue[0] == "pingbans")
                         pingbans = pinno.Remove(0, 9);
 
                     // Client keeps the text as written. The comparisons below use an uppercase
                     // copy, so "star" and "STAR" select the same branch. A value that matches no
                     // branch leaves the derived fields unchanged.
-                    if (bob[0] == "client")
+                    if (keyValue[0] == "client")
                     {
-                        Client = bob[1];
-                        string clien = bob[1].ToUpper();
+                        Client = keyValue[1];
+                        string clien = keyValue[1].ToUpper();
                         if (clien == "STAR") //STAR
                         {
 
