@@ -127,9 +127,7 @@ namespace Bot
         /// </summary>
         private static string SystemUptime()
         {
-            TimeSpan time;
-            time = new TimeSpan();
-            time = TimeSpan.FromMilliseconds(Environment.TickCount);
+            TimeSpan time = TimeSpan.FromMilliseconds(Environment.TickCount);
             return "Uptime: " + time.Days + " days, " + time.Hours + " hours, " + time.Minutes + " minutes, " + time.Seconds + " seconds.";
         }
         /// <summary>
@@ -227,7 +225,7 @@ namespace Bot
                             rankPacket.InsertCString(array[1]);
                             // Rank bytes 1, 2 and 3 stand for peon, grunt and shaman. Any other
                             // word sends nothing but still logs the change.
-                            switch (array[2].ToLower().ToString())
+                            switch (array[2].ToLower())
                             {
                                 case "peon":
                                     rankPacket.InsertByte(1);
@@ -458,7 +456,7 @@ namespace Bot
                     {
                         if (db.getaccess(username.ToLower()) >= 1)
                         {
-                            int access = Convert.ToInt32(db.getaccess(array[1].ToLower()));
+                            int access = db.getaccess(array[1].ToLower());
                             if (access == 0)
                             {
                                 qtadd("That user is not added.");

@@ -179,7 +179,6 @@ namespace Bot
             do
             {
                 buffer = sr.ReadLine();
-                string pinno = buffer;
                 // An empty file gives null at once, which is skipped.
                 if (buffer != null && buffer.Contains("="))
                 {
@@ -225,7 +224,7 @@ namespace Bot
                     // "Pingbans=" is 9 characters, so this keeps everything after the key, as
                     // keyValue[1] does.
                     if (keyValue[0] == "pingbans")
-                        pingbans = pinno.Remove(0, 9);
+                        pingbans = buffer.Remove(0, 9);
 
                     // Client keeps the text as written. The comparisons below use an uppercase
                     // copy, so "star" and "STAR" select the same branch. A value that matches no
