@@ -102,7 +102,7 @@ namespace Bot
                 }
                 else
                 {
-                    qtadd(msg);
+                    enqueue(msg);
                 }
             }
             while (!exit == true);
@@ -156,11 +156,11 @@ namespace Bot
                 // shown as Alt + 033.
                 if (atrigger < 100)
                 {
-                    qtadd("My trigger is " + set.Trigger + " [ Alt + 0" + atrigger + " ] ");
+                    enqueue("My trigger is " + set.Trigger + " [ Alt + 0" + atrigger + " ] ");
                 }
                 else
                 {
-                    qtadd("My trigger is " + set.Trigger + " [ Alt + " + atrigger + " ] ");
+                    enqueue("My trigger is " + set.Trigger + " [ Alt + " + atrigger + " ] ");
                 }
 
             }
@@ -183,7 +183,7 @@ namespace Bot
                     if (cmd == "pingban" && db.getaccess(username.ToLower()) > 7)
                     {
                         set.pingbans = array[1];
-                        qtadd("Pingbans are now set to: " + set.pingbans);
+                        enqueue("Pingbans are now set to: " + set.pingbans);
                         set.save();
                     }
                     if (cmd == "settrigger" && db.getaccess(username.ToLower()) > 8)
@@ -195,11 +195,11 @@ namespace Bot
                         int atrigger = trigger;
                         if (atrigger < 100)
                         {
-                            qtadd("Trigger is set to " + set.Trigger + " [ Alt + 0" + atrigger + " ] ");
+                            enqueue("Trigger is set to " + set.Trigger + " [ Alt + 0" + atrigger + " ] ");
                         }
                         else
                         {
-                            qtadd("Trigger is set to " + set.Trigger + " [ Alt + " + atrigger + " ] ");
+                            enqueue("Trigger is set to " + set.Trigger + " [ Alt + " + atrigger + " ] ");
                         }
                     }
                     if (cmd == "setmotd" && db.getaccess(username.ToLower()) > 8)
@@ -255,22 +255,22 @@ namespace Bot
                             {
                                 if (autoban.get(array[1].ToLower()))
                                 {
-                                    qtadd("Removing autoban " + array[1] + ".");
+                                    enqueue("Removing autoban " + array[1] + ".");
                                     autoban.rem(array[1].ToLower());
                                     autoban.save();
-                                    qtadd("/unban " + array[1]);
+                                    enqueue("/unban " + array[1]);
                                 }
                                 else
                                 {
-                                    qtadd("Adding autoban " + array[1] + ".");
+                                    enqueue("Adding autoban " + array[1] + ".");
                                     autoban.add(array[1].ToLower());
                                     autoban.save();
-                                    qtadd("/ban " + array[1] + " Autoban");
+                                    enqueue("/ban " + array[1] + " Autoban");
                                 }
                             }
                             else
                             {
-                                qtadd("Cannot autoban " + array[1] + " for he has equal to or greater access.");
+                                enqueue("Cannot autoban " + array[1] + " for he has equal to or greater access.");
                             }
                         }
                     }
@@ -284,7 +284,7 @@ namespace Bot
                                     BncsPacket invitePacket = new BncsPacket(0x77);
                                     invitePacket.InsertDwordString("XX13");
                                     invitePacket.InsertCString(array[1]);
-                                    qtadd("Inviting " + array[1]);
+                                    enqueue("Inviting " + array[1]);
                                     client.Send(invitePacket);
                                 }
                                 break;
@@ -294,7 +294,7 @@ namespace Bot
                                     BncsPacket invitePacket = new BncsPacket(0x77);
                                     invitePacket.InsertDwordString("XX13");
                                     invitePacket.InsertCString(array[1]);
-                                    qtadd("Inviting " + array[1]);
+                                    enqueue("Inviting " + array[1]);
                                     client.Send(invitePacket);
                                 }
                                 break;
@@ -304,13 +304,13 @@ namespace Bot
                     {
                         if (tagban.exist(array[1].ToLower()))
                         {
-                            qtadd("Removing tagban: " + array[1]);
+                            enqueue("Removing tagban: " + array[1]);
                             tagban.rem(array[1].ToLower());
                             tagban.save();
                         }
                         else
                         {
-                            qtadd("Adding tagban: " + array[1]);
+                            enqueue("Adding tagban: " + array[1]);
                             tagban.add(array[1].ToLower());
                             tagban.save();
                         }
@@ -322,7 +322,7 @@ namespace Bot
                         {
                             message2 = message2 + " " + array[i];
                         }
-                        qtadd(message2);
+                        enqueue(message2);
                     }
                     if (cmd == "ban" || cmd == "b")
                     {
@@ -351,7 +351,7 @@ namespace Bot
                                     Match m = r.Match(s);
                                     if (m.Success && db.getaccess(Users[i].ToString().ToLower()) == 0 && !UOps.Contains(Users[i].ToString().ToLower()))
                                     {
-                                        qtadd("/ban " + Users[i].ToString() + reason);
+                                        enqueue("/ban " + Users[i].ToString() + reason);
                                         continue;
                                     }
                                 }
@@ -368,11 +368,11 @@ namespace Bot
                                     {
                                         temp = temp + " " + array[i];
                                     }
-                                    qtadd("/ban " + temp);
+                                    enqueue("/ban " + temp);
                                 }
                                 else
                                 {
-                                    qtadd("Cannot ban a user with equal or greater access");
+                                    enqueue("Cannot ban a user with equal or greater access");
                                 }
                             }
                         }
@@ -393,14 +393,14 @@ namespace Bot
                                     Match m = r.Match(s);
                                     if (m.Success)
                                     {
-                                        qtadd("/unban " + Bans[i]);
+                                        enqueue("/unban " + Bans[i]);
                                     }
 
                                 }
                             }
                             else
                             {
-                                qtadd("/unban " + array[1]);
+                                enqueue("/unban " + array[1]);
                             }
                         }
 
@@ -428,7 +428,7 @@ namespace Bot
                                     Match m = r.Match(s);
                                     if (m.Success && db.getaccess(Users[i].ToString().ToLower()) == 0 && !UOps.Contains(Users[i].ToString().ToLower()))
                                     {
-                                        qtadd("/kick " + Users[i].ToString() + reason);
+                                        enqueue("/kick " + Users[i].ToString() + reason);
                                         continue;
                                     }
                                 }
@@ -443,11 +443,11 @@ namespace Bot
                                     {
                                         temp = temp + " " + array[i];
                                     }
-                                    qtadd("/kick " + temp);
+                                    enqueue("/kick " + temp);
                                 }
                                 else
                                 {
-                                    qtadd("Cannot kick a user with equal or greater access");
+                                    enqueue("Cannot kick a user with equal or greater access");
                                 }
                             }
                         }
@@ -459,11 +459,11 @@ namespace Bot
                             int access = db.getaccess(array[1].ToLower());
                             if (access == 0)
                             {
-                                qtadd("That user is not added.");
+                                enqueue("That user is not added.");
                             }
                             else
                             {
-                                qtadd(array[1] + " has the access of " + access);
+                                enqueue(array[1] + " has the access of " + access);
                             }
                         }
                     }
@@ -481,18 +481,18 @@ namespace Bot
                                 int newAccess = Convert.ToInt32(array[2]);
                                 if (attacker >= newAccess)
                                 {
-                                    qtadd(array[1] + " access has been changed from " + defender + " to " + newAccess + ".");
+                                    enqueue(array[1] + " access has been changed from " + defender + " to " + newAccess + ".");
                                     db.add(array[1].ToLower(), newAccess);
                                     db.save();
                                 }
                                 else
                                 {
-                                    qtadd("Cannot change access for " + array[1] + " for you cannot add people with greater access.");
+                                    enqueue("Cannot change access for " + array[1] + " for you cannot add people with greater access.");
                                 }
                             }
                             else
                             {
-                                qtadd("Cannot change access for " + array[1] + " for the user has greater or equal access to you.");
+                                enqueue("Cannot change access for " + array[1] + " for the user has greater or equal access to you.");
                             }
                         }
                     }
@@ -500,16 +500,16 @@ namespace Bot
                     {
                         if (db.getaccess(username.ToLower()) > 7)
                         {
-                            qtadd("/designate " + array[1]);
-                            qtadd("/rejoin");
+                            enqueue("/designate " + array[1]);
+                            enqueue("/rejoin");
                         }
                     }
                     if (cmd == "ddp")
                     {
                         if ((set.Client.ToUpper() == "WAR3" || set.Client.ToUpper() == "W3XP") && db.getaccess(username.ToLower()) > 8)
                         {
-                            qtadd("/designate " + array[1]);
-                            qtadd("/rejoin");
+                            enqueue("/designate " + array[1]);
+                            enqueue("/rejoin");
                             // This resets the two-step demote and restore timer so each ddp begins
                             // with the demote pass.
                             ddpStep = 0;
@@ -559,12 +559,12 @@ namespace Bot
                             else
                                 if (namesOnLine > 5)
                                 {
-                                    qtadd("Tagbans: " + tbanmsg);
+                                    enqueue("Tagbans: " + tbanmsg);
                                     tbanmsg = tbans[i].ToString();
                                     namesOnLine = 1;
                                 }
                         }
-                        qtadd("Tagbans: " + tbanmsg);
+                        enqueue("Tagbans: " + tbanmsg);
                     }
                     if (cmd == "autobans" && db.getaccess(username.ToLower()) > 0)
                     {
@@ -586,12 +586,12 @@ namespace Bot
                             else
                                 if (namesOnLine > 5)
                                 {
-                                    qtadd("Autobans: " + tbanmsg);
+                                    enqueue("Autobans: " + tbanmsg);
                                     tbanmsg = tbans[i].ToString();
                                     namesOnLine = 1;
                                 }
                         }
-                        qtadd("Autobans: " + tbanmsg);
+                        enqueue("Autobans: " + tbanmsg);
                     }
                     if (cmd == "commands" && db.getaccess(username.ToLower()) > 0)
                     {
@@ -606,7 +606,7 @@ namespace Bot
                             line = sr.ReadLine();
                             if (line != null)
                             {
-                                qtadd(line);
+                                enqueue(line);
                             }
                         } while (sr.Peek() != -1);
                         sr.Dispose();
@@ -614,7 +614,7 @@ namespace Bot
                     }
                     if ((cmd == "reload") && db.getaccess(username.ToLower()) >= 1)
                     {
-                        qtadd("All settings reloaded.");
+                        enqueue("All settings reloaded.");
                         db.load();
                         tagban.load();
                         autoban.load();
@@ -623,31 +623,31 @@ namespace Bot
                     // ban count.
                     if ((cmd == "uptime" || cmd == "timeup" || cmd == "info") && db.getaccess(username.ToLower()) >= 1)
                     {
-                        qtadd(SystemUptime());
+                        enqueue(SystemUptime());
                     }
                     if ((cmd == "bc" || cmd == "bancount" || cmd == "info") && db.getaccess(username.ToLower()) >= 1)
                     {
-                        qtadd("Bancount: " + Bans.Count);
+                        enqueue("Bancount: " + Bans.Count);
                     }
                     if ((cmd == "cq" || cmd == "clearqueue") && db.getaccess(username.ToLower()) >= 1)
                     {
                         // This discards all pending lines, including queued bans. The confirmation
                         // is then the only queued item.
                         lock (bnetqueue) bnetqueue.Clear();
-                        qtadd("Queue Cleared.");
+                        enqueue("Queue Cleared.");
                     }
                     if ((cmd == "automod" || cmd == "am") && db.getaccess(username.ToLower()) >= 7)
                     {
                         if (!(set.automod))
                         {
                             set.automod = true;
-                            qtadd("Automod status: " + set.automod);
+                            enqueue("Automod status: " + set.automod);
                             set.save();
                         }
                         else
                         {
                             set.automod = false;
-                            qtadd("Automod status: " + set.automod);
+                            enqueue("Automod status: " + set.automod);
                             set.save();
                         }
                     }
@@ -657,23 +657,23 @@ namespace Bot
                         if (!(set.pingban))
                         {
                             set.pingban = true;
-                            qtadd("Pingban status: " + set.pingban + " pingbans are " + set.pingbans);
+                            enqueue("Pingban status: " + set.pingban + " pingbans are " + set.pingbans);
                             set.save();
                         }
                         else
                         {
                             set.pingban = false;
-                            qtadd("Pingban status: " + set.pingban + " pingbans are " + set.pingbans);
+                            enqueue("Pingban status: " + set.pingban + " pingbans are " + set.pingbans);
                             set.save();
                         }
                     }
                     if ((cmd == "ver" || cmd == "about" || cmd == "version") && db.getaccess(username.ToLower()) >= 1)
                     {
-                        qtadd(myver);
+                        enqueue(myver);
                     }
                     if ((cmd == "whoami") && db.getaccess(username.ToLower()) >= 1)
                     {
-                        qtadd("Your access is: " + db.getaccess(username.ToLower()));
+                        enqueue("Your access is: " + db.getaccess(username.ToLower()));
                     }
                 }
             }
@@ -818,7 +818,7 @@ namespace Bot
         /// <summary>
         /// This adds a line to the outgoing queue. An identical line already queued is skipped.
         /// </summary>
-        static void qtadd(string message)
+        static void enqueue(string message)
         {
             // Chat, console and timer threads share the queue, so it is used under its lock.
             lock (bnetqueue)
@@ -894,7 +894,7 @@ namespace Bot
             // sets firstjoin again so this repeats.
             if (firstjoin)
             {
-                qtadd("/join " + set.channel);
+                enqueue("/join " + set.channel);
                 firstjoin = false;
             }
             System.Console.WriteLine("<" + DateTime.Now.TimeOfDay + "> JOINED CHANNEL: " + e.Text + " channel flags " + e.Flags);
@@ -996,19 +996,19 @@ namespace Bot
                                         sbits[i] = sbits[i].Remove(0, 1);
                                         if (quantifyer == ">" && mypingis > Convert.ToInt32(sbits[i]))
                                         {
-                                            qtadd("/ban " + e.User.Username + " Pingban(" + mypingis + ">" + Convert.ToInt32(sbits[i]) + ")");
+                                            enqueue("/ban " + e.User.Username + " Pingban(" + mypingis + ">" + Convert.ToInt32(sbits[i]) + ")");
                                             tagged = true;
                                             break;
                                         }
                                         else if (quantifyer == "<" && mypingis < Convert.ToInt32(sbits[i]))
                                         {
-                                            qtadd("/ban " + e.User.Username + " Pingban(" + mypingis + "<" + Convert.ToInt32(sbits[i]) + ")");
+                                            enqueue("/ban " + e.User.Username + " Pingban(" + mypingis + "<" + Convert.ToInt32(sbits[i]) + ")");
                                             tagged = true;
                                             break;
                                         }
                                         else if (quantifyer == "=" && mypingis == Convert.ToInt32(sbits[i]))
                                         {
-                                            qtadd("/ban " + e.User.Username + " Pingban(" + mypingis + "=" + Convert.ToInt32(sbits[i]) + ")");
+                                            enqueue("/ban " + e.User.Username + " Pingban(" + mypingis + "=" + Convert.ToInt32(sbits[i]) + ")");
                                             tagged = true;
                                             break;
                                         }
@@ -1028,21 +1028,21 @@ namespace Bot
                                         case ">":
                                             if (mypingis > Convert.ToInt32(what))
                                             {
-                                                qtadd("/ban " + e.User.Username + " Pingban (" + mypingis + ">" + Convert.ToInt32(what) + ")");
+                                                enqueue("/ban " + e.User.Username + " Pingban (" + mypingis + ">" + Convert.ToInt32(what) + ")");
                                                 tagged = true;
                                             }
                                             break;
                                         case "<":
                                             if (mypingis < Convert.ToInt32(what))
                                             {
-                                                qtadd("/ban " + e.User.Username + " Pingban(" + mypingis + "<" + Convert.ToInt32(what) + ")");
+                                                enqueue("/ban " + e.User.Username + " Pingban(" + mypingis + "<" + Convert.ToInt32(what) + ")");
                                                 tagged = true;
                                             }
                                             break;
                                         case "=":
                                             if (mypingis == Convert.ToInt32(what))
                                             {
-                                                qtadd("/ban " + e.User.Username + " Pingban(" + mypingis + "=" + Convert.ToInt32(what) + ")");
+                                                enqueue("/ban " + e.User.Username + " Pingban(" + mypingis + "=" + Convert.ToInt32(what) + ")");
                                                 tagged = true;
                                             }
                                             break;
@@ -1065,7 +1065,7 @@ namespace Bot
                             
                                 if (tagged != true)
                                 {
-                                    qtadd("/ban " + e.User.Username + " Ban Evasion");
+                                    enqueue("/ban " + e.User.Username + " Ban Evasion");
                                     tagged = true;
                                     return;
                                 }
@@ -1075,7 +1075,7 @@ namespace Bot
                            
                                 if (tagged != true)
                                 {
-                                    qtadd("/ban " + e.User.Username + " Autoban");
+                                    enqueue("/ban " + e.User.Username + " Autoban");
                                     tagged = true;
                                     return;
                                 }
@@ -1086,7 +1086,7 @@ namespace Bot
                                    String reason = tagban.get(e.User.Username.ToLower());
                                    if (reason != "")
                                     {
-                                        qtadd("/ban " + e.User.Username + " Tagban: " + reason);
+                                        enqueue("/ban " + e.User.Username + " Tagban: " + reason);
                                         tagged = true;
                                         return;
                                     }
@@ -1165,7 +1165,7 @@ namespace Bot
                 {
                     if (ops == true && set.automod == true)
                     {
-                        qtadd("/ban " + name + " Automod");
+                        enqueue("/ban " + name + " Automod");
                     }
                 }
                 else
@@ -1212,7 +1212,7 @@ namespace Bot
                 {
                     if (ops == true && set.automod == true)
                     {
-                        qtadd("/ban " + name + " Automod");
+                        enqueue("/ban " + name + " Automod");
                     }
                 }
                 else
