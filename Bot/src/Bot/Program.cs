@@ -834,10 +834,10 @@ namespace Bot
                     string[] temp = message.Split(' ');
                     for (int i = 0; i != bnetqueue.Count; i++)
                     {
-                        string[] kadd = (bnetqueue[i].ToString().Split(' '));
+                        string[] queued = (bnetqueue[i].ToString().Split(' '));
                         // This suppresses a second /ban for the same name (case-insensitive) while
                         // one is still waiting, whatever its reason text.
-                        if (kadd[0] == "/ban" && kadd[1].ToLower() == temp[1].ToLower())
+                        if (queued[0] == "/ban" && queued[1].ToLower() == temp[1].ToLower())
                         {
                             addme = false;
                             break;
