@@ -980,7 +980,7 @@ namespace Bot
                         if (set.pingban)
                         {
                             int mypingis = Convert.ToInt32(e.User.Ping);
-                            String quantifyer = "";
+                            String comparison = "";
                             // A list like ">500,<5" is split on commas. Each entry is an operator
                             // character followed by a number, and the first matching rule bans.
                             // Entries of one character or less are ignored, and non-numeric text
@@ -992,21 +992,21 @@ namespace Bot
                                 {
                                     if (sbits[i].Length > 1)
                                     {
-                                        quantifyer = sbits[i].Substring(0, 1);
+                                        comparison = sbits[i].Substring(0, 1);
                                         sbits[i] = sbits[i].Remove(0, 1);
-                                        if (quantifyer == ">" && mypingis > Convert.ToInt32(sbits[i]))
+                                        if (comparison == ">" && mypingis > Convert.ToInt32(sbits[i]))
                                         {
                                             enqueue("/ban " + e.User.Username + " Pingban(" + mypingis + ">" + Convert.ToInt32(sbits[i]) + ")");
                                             tagged = true;
                                             break;
                                         }
-                                        else if (quantifyer == "<" && mypingis < Convert.ToInt32(sbits[i]))
+                                        else if (comparison == "<" && mypingis < Convert.ToInt32(sbits[i]))
                                         {
                                             enqueue("/ban " + e.User.Username + " Pingban(" + mypingis + "<" + Convert.ToInt32(sbits[i]) + ")");
                                             tagged = true;
                                             break;
                                         }
-                                        else if (quantifyer == "=" && mypingis == Convert.ToInt32(sbits[i]))
+                                        else if (comparison == "=" && mypingis == Convert.ToInt32(sbits[i]))
                                         {
                                             enqueue("/ban " + e.User.Username + " Pingban(" + mypingis + "=" + Convert.ToInt32(sbits[i]) + ")");
                                             tagged = true;
@@ -1021,28 +1021,28 @@ namespace Bot
                                 // as in a comma list.
                                 if (set.pingbans.Length > 1)
                                 {
-                                    quantifyer = set.pingbans.Substring(0, 1);
-                                    string what = set.pingbans.Remove(0, 1);
-                                    switch (quantifyer)
+                                    comparison = set.pingbans.Substring(0, 1);
+                                    string limit = set.pingbans.Remove(0, 1);
+                                    switch (comparison)
                                     {
                                         case ">":
-                                            if (mypingis > Convert.ToInt32(what))
+                                            if (mypingis > Convert.ToInt32(limit))
                                             {
-                                                enqueue("/ban " + e.User.Username + " Pingban (" + mypingis + ">" + Convert.ToInt32(what) + ")");
+                                                enqueue("/ban " + e.User.Username + " Pingban (" + mypingis + ">" + Convert.ToInt32(limit) + ")");
                                                 tagged = true;
                                             }
                                             break;
                                         case "<":
-                                            if (mypingis < Convert.ToInt32(what))
+                                            if (mypingis < Convert.ToInt32(limit))
                                             {
-                                                enqueue("/ban " + e.User.Username + " Pingban(" + mypingis + "<" + Convert.ToInt32(what) + ")");
+                                                enqueue("/ban " + e.User.Username + " Pingban(" + mypingis + "<" + Convert.ToInt32(limit) + ")");
                                                 tagged = true;
                                             }
                                             break;
                                         case "=":
-                                            if (mypingis == Convert.ToInt32(what))
+                                            if (mypingis == Convert.ToInt32(limit))
                                             {
-                                                enqueue("/ban " + e.User.Username + " Pingban(" + mypingis + "=" + Convert.ToInt32(what) + ")");
+                                                enqueue("/ban " + e.User.Username + " Pingban(" + mypingis + "=" + Convert.ToInt32(limit) + ")");
                                                 tagged = true;
                                             }
                                             break;
